@@ -1,0 +1,9 @@
+using UnityEngine;
+
+internal struct ABCDStruct
+{
+	public uint A;
+	public uint B;
+	public uint C;
+	public uint D;
+}
