@@ -472,6 +472,7 @@ public class MenuSys : MenuSysData
 		this.m_GUIMainMenuPlayButton.Anchor = new Vector2(0.5f, 1f);
 		this.m_GUIMainMenuSettingsButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(ButtonStyles.Achievements, string.Empty, new Rect(-250f, 0f, 140f, 122f), new GUIButtonFunction(this.OnAchievementsPressed), eScaleType, new Vector2(0.5f, 0f)));
 		this.m_GUIMainMenuStatsButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(ButtonStyles.Settings, string.Empty, new Rect(250f, 0f, 140f, 122f), new GUIButtonFunction(this.OnSettingsPressed), eScaleType, new Vector2(0.5f, 0f)));
+		this.m_GUIMainMenuStoreButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(this.StyleStoreButton, string.Empty, new Rect(0f, -130f, 370f, 122f), new GUIButtonFunction(this.OnMenuStorePressed), eScaleType, new Vector2(0.5f, 0f)));
 		float heightMultiplier = 344f * DrawingSettings.HeightMultiplier;
 		float single = 72f * DrawingSettings.HeightMultiplier;
 		this.StatisticsTitleRect = new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 30f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
@@ -1684,7 +1685,7 @@ public class MenuSys : MenuSysData
 					{
 						PlayerData.CoinMultiplier--;
 					}
-					this.DialogBox.showConfirmBox(string.Empty, "Cheating is bad.");
+					this.MessageBox.showConfirmBox(string.Empty, "Cheating is bad.");
 				}
 				else
 				{
@@ -1751,7 +1752,7 @@ public class MenuSys : MenuSysData
 					{
 						PlayerData.Invincibility--;
 					}
-					this.DialogBox.showConfirmBox(string.Empty, "Cheating is bad.");
+					this.MessageBox.showConfirmBox(string.Empty, "Cheating is bad.");
 				}
 				else
 				{
@@ -1797,7 +1798,7 @@ public class MenuSys : MenuSysData
 					{
 						PlayerData.Magnet--;
 					}
-					this.DialogBox.showConfirmBox(string.Empty, "Cheating is bad.");
+					this.MessageBox.showConfirmBox(string.Empty, "Cheating is bad.");
 				}
 				else
 				{
@@ -2201,7 +2202,7 @@ public class MenuSys : MenuSysData
 					{
 						PlayerData.Sprint--;
 					}
-					this.DialogBox.showConfirmBox(string.Empty, "Cheating is bad.");
+					this.MessageBox.showConfirmBox(string.Empty, "Cheating is bad.");
 				}
 				else
 				{
@@ -2289,7 +2290,7 @@ public class MenuSys : MenuSysData
 					{
 						PlayerData.TimeSlow--;
 					}
-					this.DialogBox.showConfirmBox(string.Empty, "Cheating is bad.");
+					this.MessageBox.showConfirmBox(string.Empty, "Cheating is bad.");
 				}
 				else
 				{
@@ -2335,7 +2336,7 @@ public class MenuSys : MenuSysData
 					{
 						PlayerData.TripleValue--;
 					}
-					this.DialogBox.showConfirmBox(string.Empty, "Cheating is bad");
+					this.MessageBox.showConfirmBox(string.Empty, "Cheating is bad");
 				}
 				else
 				{
@@ -2887,6 +2888,7 @@ public class MenuSys : MenuSysData
 	
 	protected void OnRestorePressed()
 	{     
+		IAP.restoreCompletedTransactions();
 	}
 	
 	private void OnResumePressed()
@@ -3386,7 +3388,9 @@ public class MenuSys : MenuSysData
 	
 	private void IAPInit()
 	{
-
+		IAP.purchaseSuccessfulEvent += this.purchaseSuccessful;
+		IAP.purchaseFailedEvent += this.purchaseFailed;
+		IAP.purchaseCancelledEvent += this.purchaseCancelled;
 	}
 	
 	private void purchaseSuccessful(string productIdentifier)
@@ -3466,6 +3470,7 @@ public class MenuSys : MenuSysData
 	
 	private void purchaseProduct(string str)
 	{
+		IAP.purchaseProduct(str);
 	}
 	
 	private void purchaseFailed(string reason)
@@ -3506,6 +3511,7 @@ public class MenuSys : MenuSysData
 		this.UpdateSkins();
 		this.OpenMenu();
 		InputManager.Instance.TouchSwipe += new TouchSwipeEventHandler(OnSwipeReceived);
+		this.IAPInit();
 	}
 	
 	private void UnloadAchievements()

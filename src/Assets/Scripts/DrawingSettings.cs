@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public static class DrawingSettings
+{
+	public static float WidthMultiplier = 1f;
+
+	public static float HeightMultiplier = 1f;
+
+	private static Texture2D m_FadeTexture;
+
+	// The dark, half-transparent overlay drawn behind the menus.
+	public static Texture2D FadeTexture
+	{
+		get
+		{
+			if (DrawingSettings.m_FadeTexture == null)
+			{
+				DrawingSettings.m_FadeTexture = new Texture2D(1, 1);
+				DrawingSettings.m_FadeTexture.name = "FadeTexture";
+			}
+			return DrawingSettings.m_FadeTexture;
+		}
+	}
+
+	// The art is laid out for 640 x 960: these scale it to the screen.
+	public static void DetectDimensions()
+	{
+		DrawingSettings.WidthMultiplier = (float)Screen.width / 640f;
+		DrawingSettings.HeightMultiplier = (float)Screen.height / 960f;
+	}
+}

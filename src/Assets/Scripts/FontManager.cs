@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class FontManager : MonoBehaviour
+{
+	public static FontManager Manager;
+
+	public Font[] Fonts;
+
+	private void Awake()
+	{
+		FontManager.Manager = this;
+	}
+
+	// Of the fonts the scene gives, the one nearest the size the art asks for, scaled to the screen.
+	public Font GetFont(string name, int size)
+	{
+		float wanted = (float)size * DrawingSettings.HeightMultiplier;
+		Font nearest = null;
+		foreach (Font font in this.Fonts)
+		{
+			if (name.Length > 0 && font.name != name)
+			{
+				continue;
+			}
+			if (nearest == null || Mathf.Abs((float)font.fontSize - wanted) < Mathf.Abs((float)nearest.fontSize - wanted))
+			{
+				nearest = font;
+			}
+		}
+		return nearest;
+	}
+}
