@@ -16,7 +16,7 @@ public static class Program
 					break;
 				}
 			}
-			catch (FormatException)
+			catch (Exception exception) when (exception is FormatException || exception is IndexOutOfRangeException || exception is ArgumentException)
 			{
 				Console.WriteLine("? " + line);
 			}

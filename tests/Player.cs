@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -11,11 +12,24 @@ public static class Player
 {
 	public static StringWriter Output;
 
-	// A fresh start of the program: its statics as a new process has them, and the prefs from the file (none: empty).
+	// GameData's values as the program starts with them, kept from the first start.
+	private static Dictionary<FieldInfo, object> s_FirstGameData;
+
+	// A fresh start of the program: GameData as a new process has it, and the prefs from the file (none: empty).
 	public static void Start(string prefsPath = null)
 	{
-		typeof(GameData).TypeInitializer.Invoke(null, null);
-		typeof(AchievementData).TypeInitializer.Invoke(null, null);
+		if (Player.s_FirstGameData == null)
+		{
+			Player.s_FirstGameData = new Dictionary<FieldInfo, object>();
+			foreach (FieldInfo field in typeof(GameData).GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				Player.s_FirstGameData[field] = field.GetValue(null);
+			}
+		}
+		foreach (KeyValuePair<FieldInfo, object> field in Player.s_FirstGameData)
+		{
+			field.Key.SetValue(null, field.Value);
+		}
 		Screen.width = 640;
 		Screen.height = 960;
 		Player.Output = new StringWriter();

@@ -100,6 +100,11 @@ public class GamePlayer : MonoBehaviour
 		PlayerData.TotalDistance += distance;
 		AchievementData.UpdateRunGoals(distance, coins, score, GameData.HerosHit);
 		GameData.LoadSavedData();
+		if (GameData.GameState != GameState.Playing)
+		{
+			// Quitting to the menu: the run is banked, and no game-over screen comes up behind the menu.
+			return;
+		}
 		GameData.GameState = GameState.Death;
 		MenuSysData.Instance.OpenDeathMenu();
 	}

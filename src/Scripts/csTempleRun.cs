@@ -23,6 +23,9 @@ public class csTempleRun : MonoBehaviour
 	// Seconds a resurrection lasts.
 	public float ResurrectionLength = 30f;
 
+	// The HUD shows the distance every so many metres.
+	private const int BannerDistance = 250;
+
 	private float m_Distance;
 
 	private int m_CellIndex;
@@ -157,6 +160,12 @@ public class csTempleRun : MonoBehaviour
 			this.UseResurrection();
 		}
 		float step = (GameData.IsBoosting || GameData.IsSuperBoosting ? this.BoostSpeed : this.RunSpeed) * deltaTime;
+		// The HUD's banner shows when the distance is a whole 250 m: a step ends on such a mark rather than pass it.
+		int mark = ((int)this.m_Distance / csTempleRun.BannerDistance + 1) * csTempleRun.BannerDistance;
+		if (this.m_Distance + step > (float)mark)
+		{
+			step = (float)mark - this.m_Distance;
+		}
 		this.m_Distance += step;
 		GameData.DistanceThisRun = (int)this.m_Distance;
 		GameData.ScoreThisRun += step * (float)(GameData.ScoreMultiplier + GameData.ScoreCoinMultiplier);

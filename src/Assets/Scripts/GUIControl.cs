@@ -100,16 +100,34 @@ public class GUIControl
 	// Draws the control where the last OnUpdate put it, then its children.
 	public virtual void OnDraw(Rect parent)
 	{
+		this.DrawSelf();
+		foreach (GUIControl child in this.Children)
+		{
+			child.OnDraw(this.m_ScreenRect);
+		}
+	}
+
+	// Draws it and its descendants, each only while its top lies in the view: what a scroll view shows of its content.
+	public void OnDrawInView(Rect view)
+	{
+		if (this.m_ScreenRect.y >= view.y && this.m_ScreenRect.y < view.y + view.height)
+		{
+			this.DrawSelf();
+		}
+		foreach (GUIControl child in this.Children)
+		{
+			child.OnDrawInView(view);
+		}
+	}
+
+	private void DrawSelf()
+	{
 		if (this.Active)
 		{
 			Color color = GUI.color;
 			GUI.color = new Color(color.r, color.g, color.b, this.Alpha);
 			this.Draw();
 			GUI.color = color;
-		}
-		foreach (GUIControl child in this.Children)
-		{
-			child.OnDraw(this.m_ScreenRect);
 		}
 	}
 

@@ -68,11 +68,7 @@ public class GUIScrollViewControl : GUIControl
 	{
 		foreach (GUIControl child in this.Children)
 		{
-			Rect rect = child.ScreenRect;
-			if (rect.y < this.m_ScreenRect.y + this.m_ScreenRect.height && rect.y + rect.height > this.m_ScreenRect.y)
-			{
-				child.OnDraw(this.m_ScreenRect);
-			}
+			child.OnDrawInView(this.m_ScreenRect);
 		}
 	}
 }
