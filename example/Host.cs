@@ -89,6 +89,18 @@ public static class Host
 				text.AppendLine("audio " + gameObject.name + " volume " + source.volume.ToString("0.##", CultureInfo.InvariantCulture));
 			}
 		}
+		// The renderer's part during a run: the cell the player is in, the metres left in it, and the next three.
+		csTempleRun run = UnityEngine.Object.FindObjectOfType(typeof(csTempleRun)) as csTempleRun;
+		int cell = run == null ? -1 : run.m_cells.IndexOf(GameData.PlayerCurrentCell);
+		if ((GameData.GameState == GameState.Playing || GameData.GameState == GameState.Pause) && cell >= 0)
+		{
+			text.Append("track " + GameData.PlayerCurrentCell.CellType + " (" + ((cell + 1) * run.CellLength - GameData.DistanceThisRun).ToString("0", CultureInfo.InvariantCulture) + " m left), then");
+			for (int i = cell + 1; i < cell + 4 && i < run.m_cells.Count; i++)
+			{
+				text.Append(" " + run.m_cells[i].CellType);
+			}
+			text.AppendLine();
+		}
 		text.Append("state " + GameData.GameState + ", coins " + Utility.NumberWithCommas(PlayerData.Coins));
 		return text.ToString();
 	}

@@ -3501,6 +3501,7 @@ public class MenuSys : MenuSysData
 		GameData.OptionSoundVolume = PlayerData.Sound;
 		this.m_MusicSource.volume = GameData.OptionMusicVolume;
 		GameData.BestScore = (int)PlayerData.BestScore;
+		this.ConstructLogoRect();
 		this.ConstructMainMenuButtons();
 		this.ConstructCoinCountTextures();
 		this.ConstructGameOverScreen();
