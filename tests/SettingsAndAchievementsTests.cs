@@ -270,6 +270,23 @@ public class SettingsAndAchievementsTests
 	}
 
 	[Fact]
+	public void ScrollViewRowsTakeOnlyClicksInTheViewThatDragNothing()
+	{
+		// On 640 x 960 the view stands at y 100, 730 high; scrolled by 100, Top lies at y 0 to 50 (out of view) and Row at 400 to 800.
+		SettingsAndAchievementsTests.OnScreen(640, 960);
+		Rect screen = new Rect(0f, 0f, 640f, 960f);
+		List<string> pressed = new List<string>();
+		GUIScrollViewControl view = new GUIScrollViewControl(new Rect(0f, 100f, 640f, 730f), new Rect(0f, 0f, 640f, 2000f), E_ScaleType.Height);
+		view.AddChild(new GUIButtonControl(null, "Top", new Rect(0f, 0f, 640f, 50f), () => pressed.Add("Top"), E_ScaleType.Height));
+		view.AddChild(new GUIButtonControl(null, "Row", new Rect(0f, 400f, 640f, 400f), () => pressed.Add("Row"), E_ScaleType.Height));
+		SettingsAndAchievementsTests.ScrollDrag(view, screen, 800f, 700f);
+		SettingsAndAchievementsTests.ScrollDrag(view, screen, 25f, 25f);
+		Assert.Empty(pressed);
+		SettingsAndAchievementsTests.ScrollDrag(view, screen, 700f, 700f);
+		Assert.Equal(new List<string> { "Row" }, pressed);
+	}
+
+	[Fact]
 	public void SliderTakesThePointOnItClampedAndIgnoresPointsOffIt()
 	{
 		// On 320 x 480 (scale 0.5) the bar stands at (63.25, 150), 193.5 x 17.5.

@@ -17,6 +17,8 @@ public static class DrawingSettings
 			{
 				DrawingSettings.m_FadeTexture = new Texture2D(1, 1);
 				DrawingSettings.m_FadeTexture.name = "FadeTexture";
+				DrawingSettings.m_FadeTexture.SetPixel(0, 0, new Color(0f, 0f, 0f, 0.5f));
+				DrawingSettings.m_FadeTexture.Apply();
 			}
 			return DrawingSettings.m_FadeTexture;
 		}

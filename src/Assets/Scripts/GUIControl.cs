@@ -6,6 +6,9 @@ public class GUIControl
 {
 	public static bool IsMouseOverLink;
 
+	// Set while a scroll view lays out children that must not take the mouse: rows out of its view, or under a drag.
+	protected static bool m_InputBlocked;
+
 	public Rect ControlRect;
 
 	public E_ScaleType ScaleType;
@@ -82,7 +85,7 @@ public class GUIControl
 	public virtual void OnUpdate(Rect parent)
 	{
 		this.m_ScreenRect = this.Layout(parent);
-		if (this.Active)
+		if (this.Active && !GUIControl.m_InputBlocked)
 		{
 			this.HandleInput();
 		}

@@ -10,6 +10,9 @@ public class GUIScrollViewControl : GUIControl
 
 	private bool m_Dragging;
 
+	// Whether the press held, or last released, has moved the content: its release is no click on a row.
+	private bool m_Dragged;
+
 	private float m_LastMouseY;
 
 	public GUIScrollViewControl(Rect view, Rect content, E_ScaleType scaleType) : base(view, scaleType)
@@ -43,7 +46,10 @@ public class GUIScrollViewControl : GUIControl
 			this.HandleInput();
 		}
 		float scale = this.m_ScreenRect.height / this.ControlRect.height;
+		bool inputBlocked = GUIControl.m_InputBlocked;
+		GUIControl.m_InputBlocked = inputBlocked || this.m_Dragged || !this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y));
 		this.UpdateChildren(new Rect(this.m_ScreenRect.x + this.ContentRect.x * scale, this.m_ScreenRect.y + this.ContentRect.y * scale - this.ScrollPosition, this.ContentRect.width * scale, this.ContentRect.height * scale));
+		GUIControl.m_InputBlocked = inputBlocked;
 	}
 
 	protected override void HandleInput()
@@ -52,9 +58,11 @@ public class GUIScrollViewControl : GUIControl
 		if (Input.GetMouseButtonDown(0))
 		{
 			this.m_Dragging = this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, mouseY));
+			this.m_Dragged = false;
 		}
 		else if (this.m_Dragging && Input.GetMouseButton(0))
 		{
+			this.m_Dragged = this.m_Dragged || mouseY != this.m_LastMouseY;
 			this.ScrollPosition = Mathf.Clamp(this.ScrollPosition - (mouseY - this.m_LastMouseY), 0f, this.MaxScroll);
 		}
 		else

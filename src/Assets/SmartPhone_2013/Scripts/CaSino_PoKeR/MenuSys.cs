@@ -335,7 +335,7 @@ public class MenuSys : MenuSysData
 		GUIGameover.ControlTexRight = (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureRightArrow, new Rect(-50f, 0f, 30f, 46f), eScaleType, new Vector2(1f, 0.75f)));
 		if (PlayerData.SkinSelected == 6)
 		{
-			GUIGameover.ControlTexLeft.Active = false;
+			GUIGameover.ControlTexRight.Active = false;
 		}
 		int num = 20;
 		GUIGameover.SelectionDots = new GUITextureControl[] { (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(0f, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)num, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(num * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(num * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(num * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))) };
@@ -1333,7 +1333,7 @@ public class MenuSys : MenuSysData
                 {
                     characterLocked = true;
                 }
-                if (!left && (PlayerData.SkinFUnlocked == 0))
+                if (!left && (PlayerData.SkinNinjaUnlocked == 0))
                 {
                     characterLocked = true;
                 }
@@ -1426,19 +1426,19 @@ public class MenuSys : MenuSysData
             {
                 this.moving--;
                 GUIGameover.SelectionDots[this.m_CurrentSelectedSkin].DrawTexture = GUIGameover.TextureCharacterDotSelect;
-                yield return false;
+                yield break;
             }
             if (left && (skinC == null))
             {
                 this.moving--;
                 GUIGameover.SelectionDots[this.m_CurrentSelectedSkin].DrawTexture = GUIGameover.TextureCharacterDotSelect;
-                yield return false;
+                yield break;
             }
             if (!left && (skinA == null))
             {
                 this.moving--;
                 GUIGameover.SelectionDots[this.m_CurrentSelectedSkin].DrawTexture = GUIGameover.TextureCharacterDotSelect;
-                yield return false;
+                yield break;
             }
         }
         this.firstAfterDead = false;
