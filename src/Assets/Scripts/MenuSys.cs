@@ -39,9 +39,9 @@ public class MenuSys : MenuSysData
 	
 	private void AddAmountToMoreCoinsButton(GUIControl button, string text, int distance)
 	{
-		GUILabelControl gUILabelControl = new GUILabelControl(text, new Rect((float)distance, 32f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountShadowText, E_ScaleType.Height);
-		gUILabelControl.Children.Add(new GUILabelControl(text, new Rect(-2f, -2f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountText, E_ScaleType.Height));
-		GUILabelControl gUILabelControl1 = gUILabelControl;
+		GUILabelControl shadowLabel = new GUILabelControl(text, new Rect((float)distance, 32f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountShadowText, E_ScaleType.Height);
+		shadowLabel.Children.Add(new GUILabelControl(text, new Rect(-2f, -2f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountText, E_ScaleType.Height));
+		GUILabelControl gUILabelControl1 = shadowLabel;
 		button.Children.Add(gUILabelControl1);
 	}
 	
@@ -192,11 +192,11 @@ public class MenuSys : MenuSysData
 	
 	private void CheckForAchievements()
 	{
-		int num = Mathf.Min(Mathf.Min(Mathf.Min(Mathf.Min(Mathf.Min(GameData.TimeSlowlevel, GameData.SprintLevel), GameData.InvincibilityLevel), GameData.CoinMultiplierLevel), GameData.MagnetLevel), GameData.TripleValueLevel);
-		if (num > 0)
+		int lowestLevel = Mathf.Min(Mathf.Min(Mathf.Min(Mathf.Min(Mathf.Min(GameData.TimeSlowlevel, GameData.SprintLevel), GameData.InvincibilityLevel), GameData.CoinMultiplierLevel), GameData.MagnetLevel), GameData.TripleValueLevel);
+		if (lowestLevel > 0)
 		{
 			AchievementData.Achievements[14].Progress = 1;
-			if (num > 4)
+			if (lowestLevel > 4)
 			{
 				AchievementData.Achievements[25].Progress = 1;
 			}
@@ -240,60 +240,60 @@ public class MenuSys : MenuSysData
 		GUIAchievements.StyleAchievementDescriptionText.font = FontManager.Manager.GetFont(string.Empty, 30);
 		GUIAchievements.RectAchievements = new GUIScrollViewControl(new Rect(0f, 100f, 640f, 730f), new Rect(0f, 0f, 600f, (float)(length * 100 + 410)), E_ScaleType.Height);
 		GUIAchievements.RectAchievements.Anchor = new Vector2(0.5f, 0f);
-		float single = 0f;
-		float single1 = 10f;
-		float single2 = 95f;
-		float single3 = 85f;
-		GUIAchievements.LabelMultiplier = new GUILabelControl("1x", new Rect(single2, single + 10f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		float statsTop = 0f;
+		float iconOffset = 10f;
+		float labelX = 95f;
+		float iconX = 85f;
+		GUIAchievements.LabelMultiplier = new GUILabelControl("1x", new Rect(labelX, statsTop + 10f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelMultiplier.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelMultiplier);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureMultiplier, new Rect(single3, single + single1, 160f, 48f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.LabelCoins = new GUILabelControl("15856", new Rect(single2, single + 60f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureMultiplier, new Rect(iconX, statsTop + iconOffset, 160f, 48f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.LabelCoins = new GUILabelControl("15856", new Rect(labelX, statsTop + 60f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelCoins.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelCoins);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureCoins, new Rect(single3, single + 50f + single1, 142f, 48f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.LabelBestScore = new GUILabelControl("15856", new Rect(single2, single + 110f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureCoins, new Rect(iconX, statsTop + 50f + iconOffset, 142f, 48f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.LabelBestScore = new GUILabelControl("15856", new Rect(labelX, statsTop + 110f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelBestScore.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelBestScore);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureBestScore, new Rect(single3, single + 100f + single1, 182f, 40f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.LabelMostCoins = new GUILabelControl("15856", new Rect(single2, single + 160f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureBestScore, new Rect(iconX, statsTop + 100f + iconOffset, 182f, 40f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.LabelMostCoins = new GUILabelControl("15856", new Rect(labelX, statsTop + 160f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelMostCoins.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelMostCoins);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureMostCoins, new Rect(single3, single + 150f + single1, 181f, 39f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.LabelFarthestDistance = new GUILabelControl("9999m", new Rect(single2, single + 210f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureMostCoins, new Rect(iconX, statsTop + 150f + iconOffset, 181f, 39f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.LabelFarthestDistance = new GUILabelControl("9999m", new Rect(labelX, statsTop + 210f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelFarthestDistance.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelFarthestDistance);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureFarthestDistance, new Rect(single3, single + 200f + single1, 290f, 39f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.LabelTotalCoins = new GUILabelControl("489464", new Rect(single2, single + 260f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureFarthestDistance, new Rect(iconX, statsTop + 200f + iconOffset, 290f, 39f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.LabelTotalCoins = new GUILabelControl("489464", new Rect(labelX, statsTop + 260f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelTotalCoins.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelTotalCoins);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureTotalCoins, new Rect(single3, single + 250f + single1, 180f, 38f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.LabelTotalDistance = new GUILabelControl("15856m", new Rect(single2, single + 310f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureTotalCoins, new Rect(iconX, statsTop + 250f + iconOffset, 180f, 38f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.LabelTotalDistance = new GUILabelControl("15856m", new Rect(labelX, statsTop + 310f, 200f, 200f), GUIAchievements.StyleAchievementStatText, E_ScaleType.Height);
 		GUIAchievements.LabelTotalDistance.Anchor = new Vector2(0.5f, 0f);
 		GUIAchievements.RectAchievements.Children.Add(GUIAchievements.LabelTotalDistance);
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureTotalDistance, new Rect(single3, single + 300f + single1, 232f, 38f), E_ScaleType.Height, new Vector2(0f, 0f)));
-		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureDivider, new Rect(0f, single + 300f + single1 + 65f, 592f, 9f), E_ScaleType.Height, new Vector2(0.5f, 0f)));
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureTotalDistance, new Rect(iconX, statsTop + 300f + iconOffset, 232f, 38f), E_ScaleType.Height, new Vector2(0f, 0f)));
+		GUIAchievements.RectAchievements.Children.Add(new GUITextureControl(GUIAchievements.TextureDivider, new Rect(0f, statsTop + 300f + iconOffset + 65f, 592f, 9f), E_ScaleType.Height, new Vector2(0.5f, 0f)));
 		GUIAchievements.AchievementIcons = new GUITextureControl[length];
 		for (int i = 0; i < length; i++)
 		{
-			GUILabelControl gUILabelControl = new GUILabelControl(AchievementData.Achievements[i].Title, new Rect(0f, (float)(390 + i * 100), 240f, 200f), GUIAchievements.StyleAchievementTitleText, E_ScaleType.Height);
-			gUILabelControl.Anchor = new Vector2(0.5f, 0f);
-			GUIAchievements.RectAchievements.Children.Add(gUILabelControl);
+			GUILabelControl titleLabel = new GUILabelControl(AchievementData.Achievements[i].Title, new Rect(0f, (float)(390 + i * 100), 240f, 200f), GUIAchievements.StyleAchievementTitleText, E_ScaleType.Height);
+			titleLabel.Anchor = new Vector2(0.5f, 0f);
+			GUIAchievements.RectAchievements.Children.Add(titleLabel);
 			GUIAchievements.AchievementIcons[i] = new GUITextureControl(GUIAchievements.TextureAchievementOff, new Rect(-90f, 15f, 78f, 75f), E_ScaleType.Height);
-			gUILabelControl.Children.Add(GUIAchievements.AchievementIcons[i]);
-			gUILabelControl.Children.Add(new GUILabelControl(AchievementData.Achievements[i].Description, new Rect(0f, 52f, 240f, 200f), GUIAchievements.StyleAchievementDescriptionText, E_ScaleType.Height));
+			titleLabel.Children.Add(GUIAchievements.AchievementIcons[i]);
+			titleLabel.Children.Add(new GUILabelControl(AchievementData.Achievements[i].Description, new Rect(0f, 52f, 240f, 200f), GUIAchievements.StyleAchievementDescriptionText, E_ScaleType.Height));
 		}
 	}
 	
 	private void ConstructCoinCountTextures()
 	{
-		float heightMultiplier = 283f * DrawingSettings.HeightMultiplier;
-		float heightMultiplier1 = 60f * DrawingSettings.HeightMultiplier;
+		float width = 283f * DrawingSettings.HeightMultiplier;
+		float height = 60f * DrawingSettings.HeightMultiplier;
 		this.m_CoinCountString = Utility.NumberWithCommas(GameData.CoinsToSpend);
-		float width = (float)(Screen.width / 2) - heightMultiplier / 2f - 10f * DrawingSettings.HeightMultiplier - this.StyleCoinsText.CalcSize(new GUIContent(this.m_CoinCountString)).x / 2f;
-		float heightMultiplier2 = 90f * DrawingSettings.HeightMultiplier;
-		this.CoinCountImageRect = new Rect(width, heightMultiplier2, heightMultiplier, heightMultiplier1);
-		this.CoinCountTextRect = new Rect(width + heightMultiplier + 10f * DrawingSettings.HeightMultiplier, heightMultiplier2, heightMultiplier, heightMultiplier1);
+		float x = (float)(Screen.width / 2) - width / 2f - 10f * DrawingSettings.HeightMultiplier - this.StyleCoinsText.CalcSize(new GUIContent(this.m_CoinCountString)).x / 2f;
+		float y = 90f * DrawingSettings.HeightMultiplier;
+		this.CoinCountImageRect = new Rect(x, y, width, height);
+		this.CoinCountTextRect = new Rect(x + width + 10f * DrawingSettings.HeightMultiplier, y, width, height);
 	}
 	
 	private void ConstructGameOverScreen()
@@ -337,8 +337,8 @@ public class MenuSys : MenuSysData
 		{
 			GUIGameover.ControlTexRight.Active = false;
 		}
-		int num = 20;
-		GUIGameover.SelectionDots = new GUITextureControl[] { (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-num), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(0f, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)num, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(num * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(num * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(num * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))) };
+		int dotSpacing = 20;
+		GUIGameover.SelectionDots = new GUITextureControl[] { (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(0f, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)dotSpacing, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(dotSpacing * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(dotSpacing * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(dotSpacing * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))) };
 		GUIGameover.SelectionDots[PlayerData.SkinSelected].DrawTexture = GUIGameover.TextureCharacterDotSelect;
 		GUIGameover.ControlPadlock = (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TexturePadlock, new Rect(0f, 0f, 53f, 77f), eScaleType, new Vector2(0.5f, 0.75f)));
 		GUIGameover.ControlPad = (GUIButtonControl)GUIGameover.ControlPadlock.AddChild(new GUIButtonControl(ButtonStyles.UnlockCostume, string.Empty, new Rect(0f, -2f, 185f, 80f), new GUIButtonFunction(this.OnUnlockCostume), eScaleType, new Vector2(0.5f, 0f)));
@@ -400,31 +400,31 @@ public class MenuSys : MenuSysData
 	
 	private void ConstructHUD()
 	{
-		float heightMultiplier = 140f * DrawingSettings.HeightMultiplier;
-		float single = 122f * DrawingSettings.HeightMultiplier;
-		float single1 = (float)Screen.width - heightMultiplier - 10f * DrawingSettings.HeightMultiplier;
-		float single2 = (float)Screen.height - single - 10f * DrawingSettings.HeightMultiplier;
-		this.HUDPauseButtonRect = new Rect(single1, single2, heightMultiplier, single);
-		this.HUDTextures.RectSuperResurrection = new Rect(single1, single2 - 122f * DrawingSettings.HeightMultiplier * 3f, heightMultiplier, single);
-		this.HUDTextures.RectBoost = new Rect(single1, single2 - 122f * DrawingSettings.HeightMultiplier * 2f, heightMultiplier, single);
-		this.HUDTextures.RectSuperBoost = new Rect(single1, single2 - 122f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
-		float heightMultiplier1 = 10f * DrawingSettings.HeightMultiplier;
-		float heightMultiplier2 = 12f * DrawingSettings.HeightMultiplier;
-		float single3 = (float)this.HUDTextures.HUDScoreTexture.width * DrawingSettings.HeightMultiplier;
-		float heightMultiplier3 = (float)this.HUDTextures.HUDScoreTexture.height * DrawingSettings.HeightMultiplier;
-		this.HUDScoreTextRect = new Rect(heightMultiplier1, heightMultiplier2, single3, heightMultiplier3);
-		float heightMultiplier4 = 56f * DrawingSettings.HeightMultiplier;
-		float single4 = 430f * DrawingSettings.HeightMultiplier;
-		float heightMultiplier5 = (float)(Screen.height / 2) - single4 / 2f + 10f * DrawingSettings.HeightMultiplier;
-		this.HUDMultiplierRect = new Rect(15f * DrawingSettings.HeightMultiplier, heightMultiplier5, heightMultiplier4, single4);
+		float buttonWidth = 140f * DrawingSettings.HeightMultiplier;
+		float buttonHeight = 122f * DrawingSettings.HeightMultiplier;
+		float buttonX = (float)Screen.width - buttonWidth - 10f * DrawingSettings.HeightMultiplier;
+		float buttonY = (float)Screen.height - buttonHeight - 10f * DrawingSettings.HeightMultiplier;
+		this.HUDPauseButtonRect = new Rect(buttonX, buttonY, buttonWidth, buttonHeight);
+		this.HUDTextures.RectSuperResurrection = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier * 3f, buttonWidth, buttonHeight);
+		this.HUDTextures.RectBoost = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier * 2f, buttonWidth, buttonHeight);
+		this.HUDTextures.RectSuperBoost = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier, buttonWidth, buttonHeight);
+		float scoreX = 10f * DrawingSettings.HeightMultiplier;
+		float scoreY = 12f * DrawingSettings.HeightMultiplier;
+		float scoreWidth = (float)this.HUDTextures.HUDScoreTexture.width * DrawingSettings.HeightMultiplier;
+		float scoreHeight = (float)this.HUDTextures.HUDScoreTexture.height * DrawingSettings.HeightMultiplier;
+		this.HUDScoreTextRect = new Rect(scoreX, scoreY, scoreWidth, scoreHeight);
+		float multiplierWidth = 56f * DrawingSettings.HeightMultiplier;
+		float multiplierHeight = 430f * DrawingSettings.HeightMultiplier;
+		float multiplierY = (float)(Screen.height / 2) - multiplierHeight / 2f + 10f * DrawingSettings.HeightMultiplier;
+		this.HUDMultiplierRect = new Rect(15f * DrawingSettings.HeightMultiplier, multiplierY, multiplierWidth, multiplierHeight);
 		this.HUDMultiplierTextRect = new Rect(this.HUDMultiplierRect.x, this.HUDMultiplierRect.y, 50f * DrawingSettings.HeightMultiplier, 60f * DrawingSettings.HeightMultiplier);
-		float heightMultiplier6 = 86f * DrawingSettings.HeightMultiplier;
-		float single5 = 86f * DrawingSettings.HeightMultiplier;
-		this.HUDMultiplierGlowRect = new Rect(this.HUDMultiplierRect.x - 15f * DrawingSettings.HeightMultiplier, this.HUDMultiplierRect.y - 15f * DrawingSettings.HeightMultiplier, heightMultiplier6, single5);
-		float single6 = 142f * DrawingSettings.HeightMultiplier;
-		float heightMultiplier7 = 30f * DrawingSettings.HeightMultiplier;
-		this.HUDHerosBashedRect = new Rect(0f, 80f * DrawingSettings.HeightMultiplier, single6, heightMultiplier7);
-		this.HUDHerosBasedTextRect = new Rect(this.HUDHerosBashedRect.x + this.HUDHerosBashedRect.width + 5f * DrawingSettings.HeightMultiplier, this.HUDHerosBashedRect.y - 25f, this.HUDHerosBashedRect.width, this.HUDHerosBashedRect.height + 50f);
+		float glowWidth = 86f * DrawingSettings.HeightMultiplier;
+		float glowHeight = 86f * DrawingSettings.HeightMultiplier;
+		this.HUDMultiplierGlowRect = new Rect(this.HUDMultiplierRect.x - 15f * DrawingSettings.HeightMultiplier, this.HUDMultiplierRect.y - 15f * DrawingSettings.HeightMultiplier, glowWidth, glowHeight);
+		float bashedWidth = 142f * DrawingSettings.HeightMultiplier;
+		float bashedHeight = 30f * DrawingSettings.HeightMultiplier;
+		this.HUDHerosBashedRect = new Rect(0f, 80f * DrawingSettings.HeightMultiplier, bashedWidth, bashedHeight);
+		this.HUDHerosBashedTextRect = new Rect(this.HUDHerosBashedRect.x + this.HUDHerosBashedRect.width + 5f * DrawingSettings.HeightMultiplier, this.HUDHerosBashedRect.y - 25f, this.HUDHerosBashedRect.width, this.HUDHerosBashedRect.height + 50f);
 		this.m_GUIHerosBashedControl = new GUITextureControl(this.HUDTextures.stHerosBashedBack, new Rect(-15f, 55f, 266f, 132f), E_ScaleType.Height);
 		this.m_GUIHerosBashedControl.Children.Add(new GUITextureControl(this.HUDTextures.stHerosBashed, new Rect(50f, 51f, 142f, 30f), E_ScaleType.Height));
 		this.m_GUIHerosBashedTextControl = new GUILabelControl("0", new Rect(200f, 0f, 266f, 132f), this.StyleCoinsText, E_ScaleType.Height);
@@ -450,14 +450,14 @@ public class MenuSys : MenuSysData
 	
 	private void ConstructLogoRect()
 	{
-		float heightMultiplier = 615f * DrawingSettings.HeightMultiplier;
-		float single = 299f * DrawingSettings.HeightMultiplier;
-		if (heightMultiplier > (float)Screen.width)
+		float width = 615f * DrawingSettings.HeightMultiplier;
+		float height = 299f * DrawingSettings.HeightMultiplier;
+		if (width > (float)Screen.width)
 		{
-			heightMultiplier = 615f * DrawingSettings.WidthMultiplier;
-			single = 299f * DrawingSettings.WidthMultiplier;
+			width = 615f * DrawingSettings.WidthMultiplier;
+			height = 299f * DrawingSettings.WidthMultiplier;
 		}
-		this.m_LogoRect = new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 10f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
+		this.m_LogoRect = new Rect((float)(Screen.width / 2) - width / 2f, 10f * DrawingSettings.HeightMultiplier, width, height);
 	}
 	
 	private void ConstructMainMenuButtons()
@@ -473,12 +473,12 @@ public class MenuSys : MenuSysData
 		this.m_GUIMainMenuSettingsButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(ButtonStyles.Achievements, string.Empty, new Rect(-250f, 0f, 140f, 122f), new GUIButtonFunction(this.OnAchievementsPressed), eScaleType, new Vector2(0.5f, 0f)));
 		this.m_GUIMainMenuStatsButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(ButtonStyles.Settings, string.Empty, new Rect(250f, 0f, 140f, 122f), new GUIButtonFunction(this.OnSettingsPressed), eScaleType, new Vector2(0.5f, 0f)));
 		this.m_GUIMainMenuStoreButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(this.StyleStoreButton, string.Empty, new Rect(0f, -130f, 370f, 122f), new GUIButtonFunction(this.OnMenuStorePressed), eScaleType, new Vector2(0.5f, 0f)));
-		float heightMultiplier = 344f * DrawingSettings.HeightMultiplier;
-		float single = 72f * DrawingSettings.HeightMultiplier;
-		this.StatisticsTitleRect = new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 30f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
-		float heightMultiplier1 = 235f * DrawingSettings.HeightMultiplier;
-		float single1 = 72f * DrawingSettings.HeightMultiplier;
-		this.PauseTitleRect = new Rect((float)(Screen.width / 2) - heightMultiplier1 / 2f, 30f * DrawingSettings.HeightMultiplier, heightMultiplier1, single1);
+		float titleWidth = 344f * DrawingSettings.HeightMultiplier;
+		float titleHeight = 72f * DrawingSettings.HeightMultiplier;
+		this.StatisticsTitleRect = new Rect((float)(Screen.width / 2) - titleWidth / 2f, 30f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
+		float pauseTitleWidth = 235f * DrawingSettings.HeightMultiplier;
+		float pauseTitleHeight = 72f * DrawingSettings.HeightMultiplier;
+		this.PauseTitleRect = new Rect((float)(Screen.width / 2) - pauseTitleWidth / 2f, 30f * DrawingSettings.HeightMultiplier, pauseTitleWidth, pauseTitleHeight);
 		this.AchievementControl = new GUITextureControl(this.AchievementIcon, new Rect(-10f, -150f, 78f, 75f), E_ScaleType.Height, new Vector2(1f, 1f));
 		this.m_ControlBackButton = new GUIButtonControl(this.StyleBackButton, string.Empty, new Rect(15f, -15f, 140f, 122f), new GUIButtonFunction(this.OnBackPressed), E_ScaleType.Width, new Vector2(0f, 1f));
 		this.m_BuyMoreCoins = new GUIButtonControl(this.StyleMoreCoinsButton, string.Empty, new Rect(200f, -15f, 400f, 122f), new GUIButtonFunction(this.OnMoreCoinsPressed), E_ScaleType.Width, new Vector2(0f, 1f));
@@ -498,20 +498,20 @@ public class MenuSys : MenuSysData
 		GUIMoreCoins.StyleCoinPriceText.font = FontManager.Manager.GetFont(string.Empty, 35);
 		if (this.MoreCoinsTitleTexture != null)
 		{
-			float heightMultiplier = 369f * DrawingSettings.HeightMultiplier;
-			float single = 73f * DrawingSettings.HeightMultiplier;
-			this.MoreCoinsTitleRect = new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 11f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
+			float titleWidth = 369f * DrawingSettings.HeightMultiplier;
+			float titleHeight = 73f * DrawingSettings.HeightMultiplier;
+			this.MoreCoinsTitleRect = new Rect((float)(Screen.width / 2) - titleWidth / 2f, 11f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
 		}
-		float heightMultiplier1 = 105f;
+		float buttonSpacing = 105f;
 		this.GUIMoreCoins.ButtonCoinPurchaseA = new GUIButtonControl(ButtonStyles.MoreCoinsBronze, string.Empty, new Rect(0f, 150f, 338f, 111f), new GUIButtonFunction(this.OnCoinAPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
-		GUIButtonControl gUIButtonControl = new GUIButtonControl(ButtonStyles.MoreCoinsSilver, string.Empty, new Rect(0f, heightMultiplier1, 390f, 111f), new GUIButtonFunction(this.OnCoinBPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
-		this.GUIMoreCoins.ButtonCoinPurchaseA.Children.Add(gUIButtonControl);
-		GUIButtonControl gUIButtonControl1 = new GUIButtonControl(ButtonStyles.MoreCoinsGold, string.Empty, new Rect(0f, heightMultiplier1, 442f, 111f), new GUIButtonFunction(this.OnCoinCPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
-		gUIButtonControl.Children.Add(gUIButtonControl1);
-		GUIButtonControl gUIButtonControl2 = new GUIButtonControl(ButtonStyles.MoreCoinsGoldLarge, string.Empty, new Rect(0f, heightMultiplier1, 493f, 111f), new GUIButtonFunction(this.OnCoinEPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
-		gUIButtonControl1.Children.Add(gUIButtonControl2);
-		GUIButtonControl gUIButtonControl3 = new GUIButtonControl(ButtonStyles.MoreCoinsDiamond, string.Empty, new Rect(0f, heightMultiplier1, 494f, 240f), new GUIButtonFunction(this.OnCoinDPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
-		gUIButtonControl2.Children.Add(gUIButtonControl3);
+		GUIButtonControl silverButton = new GUIButtonControl(ButtonStyles.MoreCoinsSilver, string.Empty, new Rect(0f, buttonSpacing, 390f, 111f), new GUIButtonFunction(this.OnCoinBPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
+		this.GUIMoreCoins.ButtonCoinPurchaseA.Children.Add(silverButton);
+		GUIButtonControl goldButton = new GUIButtonControl(ButtonStyles.MoreCoinsGold, string.Empty, new Rect(0f, buttonSpacing, 442f, 111f), new GUIButtonFunction(this.OnCoinCPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
+		silverButton.Children.Add(goldButton);
+		GUIButtonControl goldLargeButton = new GUIButtonControl(ButtonStyles.MoreCoinsGoldLarge, string.Empty, new Rect(0f, buttonSpacing, 493f, 111f), new GUIButtonFunction(this.OnCoinEPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
+		goldButton.Children.Add(goldLargeButton);
+		GUIButtonControl diamondButton = new GUIButtonControl(ButtonStyles.MoreCoinsDiamond, string.Empty, new Rect(0f, buttonSpacing, 494f, 240f), new GUIButtonFunction(this.OnCoinDPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
+		goldLargeButton.Children.Add(diamondButton);
 		this.GUIMoreCoins.ButtonFacebookLike = new GUIButtonControl(ButtonStyles.Facebook250Icon, string.Empty, new Rect(-10f, -15f, 170f, 122f), new GUIButtonFunction(this.OnFacebookLikePressed), E_ScaleType.Width, new Vector2(1f, 1f));
 		this.GUIMoreCoins.ButtonTwitterLike = new GUIButtonControl(ButtonStyles.Twitter250Icon, string.Empty, new Rect(-180f, -15f, 170f, 122f), new GUIButtonFunction(this.OnTwitterLikePressed), E_ScaleType.Width, new Vector2(1f, 1f));
 		this.GUIMoreCoins.ButtonRestore = new GUIButtonControl(ButtonStyles.Restore, string.Empty, new Rect(-350f, -15f, 140f, 122f), new GUIButtonFunction(this.OnRestorePressed), E_ScaleType.Width, new Vector2(1f, 1f));
@@ -532,10 +532,10 @@ public class MenuSys : MenuSysData
 	private void ConstructOptions()
 	{
 		this.ConstructOptionsTextures();
-		float heightMultiplier = 387f * DrawingSettings.WidthMultiplier;
-		this.m_SensitivitySlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 300f, 387f, 35f));
-		this.m_SoundSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 500f, 387f, 35f));
-		this.m_MusicSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 700f, 387f, 35f));
+		float sliderWidth = 387f * DrawingSettings.WidthMultiplier;
+		this.m_SensitivitySlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - sliderWidth / 2f, 300f, 387f, 35f));
+		this.m_SoundSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - sliderWidth / 2f, 500f, 387f, 35f));
+		this.m_MusicSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - sliderWidth / 2f, 700f, 387f, 35f));
 		this.UpdateButtonText();
 		this.m_SensitivitySlider.sliderPos = (float)(GameData.OptionSensitivity = PlayerData.Sensitivity);
 		this.m_MusicSlider.sliderPos = GameData.OptionMusicVolume = PlayerData.Music;
@@ -546,27 +546,27 @@ public class MenuSys : MenuSysData
 	{
 		if (this.OptionsHeaderTexture != null)
 		{
-			float heightMultiplier = 258f * DrawingSettings.HeightMultiplier;
-			float single = 72f * DrawingSettings.HeightMultiplier;
-			this.OptionsTitleRect = new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 30f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
+			float width = 258f * DrawingSettings.HeightMultiplier;
+			float height = 72f * DrawingSettings.HeightMultiplier;
+			this.OptionsTitleRect = new Rect((float)(Screen.width / 2) - width / 2f, 30f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		if (this.OptionsSensitivityTexture != null)
 		{
-			float heightMultiplier1 = 248f * DrawingSettings.HeightMultiplier;
-			float single1 = 72f * DrawingSettings.HeightMultiplier;
-			this.OptionsSensitivityRect = new Rect((float)(Screen.width / 2) - heightMultiplier1 / 2f, 230f * DrawingSettings.HeightMultiplier, heightMultiplier1, single1);
+			float width = 248f * DrawingSettings.HeightMultiplier;
+			float height = 72f * DrawingSettings.HeightMultiplier;
+			this.OptionsSensitivityRect = new Rect((float)(Screen.width / 2) - width / 2f, 230f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		if (this.OptionsSoundTexture != null)
 		{
-			float heightMultiplier2 = 144f * DrawingSettings.HeightMultiplier;
-			float single2 = 58f * DrawingSettings.HeightMultiplier;
-			this.OptionsSoundRect = new Rect((float)(Screen.width / 2) - heightMultiplier2 / 2f, 430f * DrawingSettings.HeightMultiplier, heightMultiplier2, single2);
+			float width = 144f * DrawingSettings.HeightMultiplier;
+			float height = 58f * DrawingSettings.HeightMultiplier;
+			this.OptionsSoundRect = new Rect((float)(Screen.width / 2) - width / 2f, 430f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		if (this.OptionsMusicTexture != null)
 		{
-			float heightMultiplier3 = 137f * DrawingSettings.HeightMultiplier;
-			float single3 = 56f * DrawingSettings.HeightMultiplier;
-			this.OptionsMusicRect = new Rect((float)(Screen.width / 2) - heightMultiplier3 / 2f, 630f * DrawingSettings.HeightMultiplier, heightMultiplier3, single3);
+			float width = 137f * DrawingSettings.HeightMultiplier;
+			float height = 56f * DrawingSettings.HeightMultiplier;
+			this.OptionsMusicRect = new Rect((float)(Screen.width / 2) - width / 2f, 630f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		this.MinusA = new GUITextureControl(this.OptionsMinus.Texture, new Rect(-250f, 315f, 26f, 15f), E_ScaleType.Height, new Vector2(0.5f, 0f));
 		this.MinusB = new GUITextureControl(this.OptionsMinus.Texture, new Rect(-250f, 515f, 26f, 15f), E_ScaleType.Height, new Vector2(0.5f, 0f));
@@ -656,13 +656,13 @@ public class MenuSys : MenuSysData
 		this.StoreButtonCoinMultiplier.IconOffset = new Vector2(-5f, 7f);
 		this.m_TouchScroll.m_Buttons.Add(this.StoreButtonCoinMultiplier);
 		this.StoreButtonMagnet = new GUITouchScrollButton(new GUITouchScrollButton.ButtonFunction(this.OnBuyMagnet), "Magnet");
-		string[] str = new string[] { "Unlock the Magnet powerup.\nDraws coins towards you.", null, null, null, null, null };
-		str[1] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[1]), " seconds.");
-		str[2] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[2]), " seconds.");
-		str[3] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[3]), " seconds.");
-		str[4] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[4]), " seconds.");
-		str[5] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[5]), " seconds.");
-		this.StoreButtonMagnet.LevelDescriptions = str;
+		string[] magnetDescriptions = new string[] { "Unlock the Magnet powerup.\nDraws coins towards you.", null, null, null, null, null };
+		magnetDescriptions[1] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[1]), " seconds.");
+		magnetDescriptions[2] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[2]), " seconds.");
+		magnetDescriptions[3] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[3]), " seconds.");
+		magnetDescriptions[4] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[4]), " seconds.");
+		magnetDescriptions[5] = string.Concat("Draws coins to you when picked up.\nActive for ", ((int)PlayerData.MagnetLengths[5]), " seconds.");
+		this.StoreButtonMagnet.LevelDescriptions = magnetDescriptions;
 		this.StoreButtonMagnet.SetIcon(this.StoreIconTextures.MagnetIcon);
 		this.StoreButtonMagnet.Level = PlayerData.Magnet;
 		this.StoreButtonMagnet.MonetaryAmount = PlayerData.MagnetPrices[this.StoreButtonMagnet.Level];
@@ -723,9 +723,9 @@ public class MenuSys : MenuSysData
 		this.StoreButtonPermaSuperBoost.type = GUITouchScrollButton.TouchScrollButtonType.PermanentAbility;
 		this.m_TouchScroll.m_Buttons.Add(this.StoreButtonPermaSuperBoost);
 		((TouchScrollList)this.m_TouchScroll).gameObject.active = false;
-		float heightMultiplier = 192f * DrawingSettings.HeightMultiplier;
-		float single = 73f * DrawingSettings.HeightMultiplier;
-		this.StoreTitleRect = new Rect((float)(Screen.width / 2) - heightMultiplier / 2f, 10f * DrawingSettings.HeightMultiplier, heightMultiplier, single);
+		float titleWidth = 192f * DrawingSettings.HeightMultiplier;
+		float titleHeight = 73f * DrawingSettings.HeightMultiplier;
+		this.StoreTitleRect = new Rect((float)(Screen.width / 2) - titleWidth / 2f, 10f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
 		this.StoreTextures.Constructed = true;
 	}
 	
@@ -2669,19 +2669,19 @@ public class MenuSys : MenuSysData
 						}
 					}
 					GameData.IsBoosting = true;
-					GamePlayer level = UnityEngine.Object.FindObjectOfType(typeof(GamePlayer)) as GamePlayer;
-					if (level != null)
+					GamePlayer gamePlayer = UnityEngine.Object.FindObjectOfType(typeof(GamePlayer)) as GamePlayer;
+					if (gamePlayer != null)
 					{
-						level.SetPlayerAsPowered();
+						gamePlayer.SetPlayerAsPowered();
 					}
-					foreach (stCell mCell in templeRunobject.m_cells)
+					foreach (stCell cell in templeRunobject.m_cells)
 					{
-						if (mCell.PowerUp == null)
+						if (cell.PowerUp == null)
 						{
 							continue;
 						}
-						PoolingManager.Recycle(mCell.PowerUp.mesh);
-						mCell.PowerUp = null;
+						PoolingManager.Recycle(cell.PowerUp.mesh);
+						cell.PowerUp = null;
 					}
 				}
 			}
@@ -2700,19 +2700,19 @@ public class MenuSys : MenuSysData
 					}
 					Debug.Log("SuperBoost" + PlayerData.PermaSuperBoost);
 					GameData.IsSuperBoosting = true;
-					GamePlayer gamePlayer1 = UnityEngine.Object.FindObjectOfType(typeof(GamePlayer)) as GamePlayer;
-					if (gamePlayer1 != null)
+					GamePlayer gamePlayer = UnityEngine.Object.FindObjectOfType(typeof(GamePlayer)) as GamePlayer;
+					if (gamePlayer != null)
 					{
-						gamePlayer1.SetPlayerAsPowered();
+						gamePlayer.SetPlayerAsPowered();
 					}
-					foreach (stCell mCell1 in templeRunobject.m_cells)
+					foreach (stCell cell in templeRunobject.m_cells)
 					{
-						if (mCell1.PowerUp == null)
+						if (cell.PowerUp == null)
 						{
 							continue;
 						}
-						PoolingManager.Recycle(mCell1.PowerUp.mesh);
-						mCell1.PowerUp = null;
+						PoolingManager.Recycle(cell.PowerUp.mesh);
+						cell.PowerUp = null;
 					}
 				}
 			}
@@ -3157,10 +3157,10 @@ public class MenuSys : MenuSysData
 		GameData.GameState = GameState.MenuMoreCoins;
 		if (PlayerPrefs.GetInt("ResourcePack", 0) != 0)
 		{
-			GUIButtonControl children = (GUIButtonControl)this.GUIMoreCoins.ButtonCoinPurchaseA.Children[0].Children[0].Children[0];
-			if (children.Children.Count > 0)
+			GUIButtonControl goldLargeButton = (GUIButtonControl)this.GUIMoreCoins.ButtonCoinPurchaseA.Children[0].Children[0].Children[0];
+			if (goldLargeButton.Children.Count > 0)
 			{
-				children.Children.Remove(children.Children[0]);
+				goldLargeButton.Children.Remove(goldLargeButton.Children[0]);
 			}
 		}
 		base.StartCoroutine(this.AnimateMoreCoinsButtons());
@@ -3242,7 +3242,7 @@ public class MenuSys : MenuSysData
 	
 	private IEnumerator PlayCountdownTimer(float time)
 	{
-		float m_CountdownTimer = time;
+		float timeLeft = time;
 		if (this.m_CountdownTimerControl == null)
 		{
 			this.m_CountdownTimerStyle = new GUIStyle();
@@ -3253,10 +3253,10 @@ public class MenuSys : MenuSysData
 		}
 		this.m_CountdownTimerControl.Active = true;
 		GameData.IsPaused = true;
-		while (m_CountdownTimer >= 0f)
+		while (timeLeft >= 0f)
 		{
-			m_CountdownTimer -= Time.deltaTime;
-			this.m_CountdownTimerControl.DrawText = ((int)(m_CountdownTimer + 1f)).ToString();
+			timeLeft -= Time.deltaTime;
+			this.m_CountdownTimerControl.DrawText = ((int)(timeLeft + 1f)).ToString();
 			this.m_CountdownTimerControl.OnUpdate(this.m_ScreenRect);
 			yield return new WaitForEndOfFrame();
 		}
@@ -3619,15 +3619,15 @@ public class MenuSys : MenuSysData
 	private void UpdateDeathMenu()
 	{	
         GUIGameover.LabelScoreText.DrawText = Utility.NumberWithCommas((int)GameData.ScoreThisRun);
-		StringBuilder stringBuilder = new StringBuilder();
-		stringBuilder.Append(Utility.NumberWithCommas(GameData.DistanceThisRun));
-		stringBuilder.Append("m");
-        GUIGameover.LabelDistanceText.DrawText = stringBuilder.ToString();
+		StringBuilder distanceText = new StringBuilder();
+		distanceText.Append(Utility.NumberWithCommas(GameData.DistanceThisRun));
+		distanceText.Append("m");
+        GUIGameover.LabelDistanceText.DrawText = distanceText.ToString();
         GUIGameover.LabelCoinsText.DrawText = Utility.NumberWithCommas(GameData.CoinsToSpend);
-        StringBuilder stringBuilder1 = new StringBuilder();
-        stringBuilder1.Append((GameData.ScoreMultiplier + GameData.ScoreCoinMultiplier).ToString());
-        stringBuilder1.Append("x");
-        GUIGameover.LabelMultiplierText.DrawText = stringBuilder1.ToString();
+        StringBuilder multiplierText = new StringBuilder();
+        multiplierText.Append((GameData.ScoreMultiplier + GameData.ScoreCoinMultiplier).ToString());
+        multiplierText.Append("x");
+        GUIGameover.LabelMultiplierText.DrawText = multiplierText.ToString();
         GUIGameover.ControlBackPanel.OnUpdate(this.m_ScreenRect, new Vector2(0.5f, 0f));
         GUIGameover.ControlRunAgainButton.OnUpdate(this.m_ScreenRect);
 		if (this.highscoreBounceUp)
@@ -3964,52 +3964,52 @@ public class MenuSys : MenuSysData
 	{
 		if (this.StoreTextures.Constructed)
 		{
-			int num = 0;
+			int skinsUnlocked = 0;
 			if (PlayerData.SkinBUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinCUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinDUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinEUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinFUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinGUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinHUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinGirlUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
 			if (PlayerData.SkinNinjaUnlocked > 0)
 			{
-				num++;
+				skinsUnlocked++;
 			}
-			if (num > 0)
+			if (skinsUnlocked > 0)
 			{
 				AchievementData.Achievements[26].Progress = 1;
 			}
-			if (num > 1)
+			if (skinsUnlocked > 1)
 			{
 				AchievementData.Achievements[29].Progress = 1;
 			}
-			if (num > 3)
+			if (skinsUnlocked > 3)
 			{
 				AchievementData.Achievements[30].Progress = 1;
 			}

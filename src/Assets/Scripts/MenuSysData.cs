@@ -68,7 +68,7 @@ public class MenuSysData : MonoBehaviour
 
 	protected bool highscoreBounceUp;
 
-	protected Rect HUDHerosBasedTextRect;
+	protected Rect HUDHerosBashedTextRect;
 
 	protected Rect HUDHerosBashedRect;
 
