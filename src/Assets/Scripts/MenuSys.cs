@@ -28,10 +28,6 @@ public class MenuSys : MenuSysData
 	private string iosAppToken = "ios app token";
 	private string iosAppSecret = "ios app secret";
 
-	public MenuSys()
-	{
-	}
-	
 	private void AddAmountToMoreCoinsButton(GUIControl button, string text)
 	{
 		this.AddAmountToMoreCoinsButton(button, text, 104);
@@ -39,10 +35,9 @@ public class MenuSys : MenuSysData
 	
 	private void AddAmountToMoreCoinsButton(GUIControl button, string text, int distance)
 	{
-		GUILabelControl shadowLabel = new GUILabelControl(text, new Rect((float)distance, 32f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountShadowText, E_ScaleType.Height);
+		GUILabelControl shadowLabel = new GUILabelControl(text, new Rect(distance, 32f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountShadowText, E_ScaleType.Height);
 		shadowLabel.Children.Add(new GUILabelControl(text, new Rect(-2f, -2f, 2000f, 2000f), GUIMoreCoins.StyleCoinAmountText, E_ScaleType.Height));
-		GUILabelControl gUILabelControl1 = shadowLabel;
-		button.Children.Add(gUILabelControl1);
+		button.Children.Add(shadowLabel);
 	}
 	
 	private void AddBuyButtonToMoreCoinsButton(GUIControl button)
@@ -52,7 +47,7 @@ public class MenuSys : MenuSysData
 	
 	private void AddIconToButton(GUIControl button, Texture2D icon)
 	{
-		button.Children.Add(new GUITextureControl(icon, new Rect((float)(60 - icon.width / 2), 0f, (float)icon.width, (float)icon.height), E_ScaleType.Height, new Vector2(0f, 0.5f)));
+		button.Children.Add(new GUITextureControl(icon, new Rect(60 - icon.width / 2, 0f, icon.width, icon.height), E_ScaleType.Height, new Vector2(0f, 0.5f)));
 	}
 	
 	private void AddPriceToButton(GUIControl button, string text)
@@ -187,7 +182,7 @@ public class MenuSys : MenuSysData
 	
 	protected void CancelMessageBoxFromStore()
 	{
-		((TouchScrollList)this.m_TouchScroll).gameObject.active = true;
+		this.m_TouchScroll.gameObject.active = true;
 	}
 	
 	private void CheckForAchievements()
@@ -228,17 +223,17 @@ public class MenuSys : MenuSysData
 	
 	private void ConstructAchievements()
 	{
-		this.m_ArrowWidth = (float)this.UpArrow.width * DrawingSettings.HeightMultiplier;
-		this.m_ArrowHeight = (float)this.UpArrow.height * DrawingSettings.HeightMultiplier;
-		this.m_ArrowXPos = (float)Screen.width - this.m_ArrowWidth;
-		this.m_UpArrowYPos = (float)(Screen.height / 2) - 80f * DrawingSettings.HeightMultiplier;
-		this.m_DownArrowYPos = (float)(Screen.height / 2) + 80f * DrawingSettings.HeightMultiplier;
+		this.m_ArrowWidth = this.UpArrow.width * DrawingSettings.HeightMultiplier;
+		this.m_ArrowHeight = this.UpArrow.height * DrawingSettings.HeightMultiplier;
+		this.m_ArrowXPos = Screen.width - this.m_ArrowWidth;
+		this.m_UpArrowYPos = Screen.height / 2 - 80f * DrawingSettings.HeightMultiplier;
+		this.m_DownArrowYPos = Screen.height / 2 + 80f * DrawingSettings.HeightMultiplier;
 		GUIAchievements.TextureControlTitle = new GUITextureControl(GUIAchievements.TextureTitle, new Rect(0f, 10f, 569f, 65f), E_ScaleType.Width, new Vector2(0.5f, 0f));
 		int length = AchievementData.Achievements.Length;
 		GUIAchievements.StyleAchievementTitleText.font = FontManager.Manager.GetFont(string.Empty, 48);
 		GUIAchievements.StyleAchievementStatText.font = FontManager.Manager.GetFont(string.Empty, 48);
 		GUIAchievements.StyleAchievementDescriptionText.font = FontManager.Manager.GetFont(string.Empty, 30);
-		GUIAchievements.RectAchievements = new GUIScrollViewControl(new Rect(0f, 100f, 640f, 730f), new Rect(0f, 0f, 600f, (float)(length * 100 + 410)), E_ScaleType.Height);
+		GUIAchievements.RectAchievements = new GUIScrollViewControl(new Rect(0f, 100f, 640f, 730f), new Rect(0f, 0f, 600f, length * 100 + 410), E_ScaleType.Height);
 		GUIAchievements.RectAchievements.Anchor = new Vector2(0.5f, 0f);
 		float statsTop = 0f;
 		float iconOffset = 10f;
@@ -276,7 +271,7 @@ public class MenuSys : MenuSysData
 		GUIAchievements.AchievementIcons = new GUITextureControl[length];
 		for (int i = 0; i < length; i++)
 		{
-			GUILabelControl titleLabel = new GUILabelControl(AchievementData.Achievements[i].Title, new Rect(0f, (float)(390 + i * 100), 240f, 200f), GUIAchievements.StyleAchievementTitleText, E_ScaleType.Height);
+			GUILabelControl titleLabel = new GUILabelControl(AchievementData.Achievements[i].Title, new Rect(0f, 390 + i * 100, 240f, 200f), GUIAchievements.StyleAchievementTitleText, E_ScaleType.Height);
 			titleLabel.Anchor = new Vector2(0.5f, 0f);
 			GUIAchievements.RectAchievements.Children.Add(titleLabel);
 			GUIAchievements.AchievementIcons[i] = new GUITextureControl(GUIAchievements.TextureAchievementOff, new Rect(-90f, 15f, 78f, 75f), E_ScaleType.Height);
@@ -290,7 +285,7 @@ public class MenuSys : MenuSysData
 		float width = 283f * DrawingSettings.HeightMultiplier;
 		float height = 60f * DrawingSettings.HeightMultiplier;
 		this.m_CoinCountString = Utility.NumberWithCommas(GameData.CoinsToSpend);
-		float x = (float)(Screen.width / 2) - width / 2f - 10f * DrawingSettings.HeightMultiplier - this.StyleCoinsText.CalcSize(new GUIContent(this.m_CoinCountString)).x / 2f;
+		float x = Screen.width / 2 - width / 2f - 10f * DrawingSettings.HeightMultiplier - this.StyleCoinsText.CalcSize(new GUIContent(this.m_CoinCountString)).x / 2f;
 		float y = 90f * DrawingSettings.HeightMultiplier;
 		this.CoinCountImageRect = new Rect(x, y, width, height);
 		this.CoinCountTextRect = new Rect(x + width + 10f * DrawingSettings.HeightMultiplier, y, width, height);
@@ -324,7 +319,7 @@ public class MenuSys : MenuSysData
 		GUIGameover.ControlUnlockCostumeButton = (GUIButtonControl)GUIGameover.ControlRunAgainButton.AddChild(new GUIButtonControl(ButtonStyles.UnlockCostume, string.Empty, new Rect(0f, -120f, 370f, 122f), new GUIButtonFunction(this.OnUnlockCostumePressed), eScaleType, new Vector2(0.5f, 0f)));
 		GUIGameover.ControlRunAgainButton.Children.Add(new GUIButtonControl(ButtonStyles.Home, string.Empty, new Rect(-135f, 0f, 140f, 122f), new GUIButtonFunction(this.OnHomePressed_GameOver), eScaleType, new Vector2(0f, 0f)));
 		GUIGameover.StyleDeathReasonText.font = FontManager.Manager.GetFont(string.Empty, 30);
-		this.m_CharacterUnlockLabel = new GUILabelControl(string.Empty, new Rect(0f, 20f, (float)Screen.width, 100f), GUIGameover.StyleDeathReasonText, E_ScaleType.Width);
+		this.m_CharacterUnlockLabel = new GUILabelControl(string.Empty, new Rect(0f, 20f, Screen.width, 100f), GUIGameover.StyleDeathReasonText, E_ScaleType.Width);
 		this.m_CharacterUnlockLabel.Anchor = new Vector2(0.5f, 1f);
 		GUIGameover.ControlBackPanel.AddChild(this.m_CharacterUnlockLabel);
 		GUIGameover.ControlTexLeft = (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureLeftArrow, new Rect(50f, 0f, 30f, 46f), eScaleType, new Vector2(0f, 0.75f)));
@@ -338,7 +333,7 @@ public class MenuSys : MenuSysData
 			GUIGameover.ControlTexRight.Active = false;
 		}
 		int dotSpacing = 20;
-		GUIGameover.SelectionDots = new GUITextureControl[] { (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(-dotSpacing), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(0f, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)dotSpacing, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(dotSpacing * 2), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(dotSpacing * 3), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect((float)(dotSpacing * 4), -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))) };
+		GUIGameover.SelectionDots = new GUITextureControl[] { (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(-dotSpacing * 4, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(-dotSpacing * 3, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(-dotSpacing * 2, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(-dotSpacing, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(0f, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(dotSpacing, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(dotSpacing * 2, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(dotSpacing * 3, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))), (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TextureCharacterDot, new Rect(dotSpacing * 4, -90f, 12f, 10f), eScaleType, new Vector2(0.5f, 1f))) };
 		GUIGameover.SelectionDots[PlayerData.SkinSelected].DrawTexture = GUIGameover.TextureCharacterDotSelect;
 		GUIGameover.ControlPadlock = (GUITextureControl)GUIGameover.ControlBackPanel.AddChild(new GUITextureControl(GUIGameover.TexturePadlock, new Rect(0f, 0f, 53f, 77f), eScaleType, new Vector2(0.5f, 0.75f)));
 		GUIGameover.ControlPad = (GUIButtonControl)GUIGameover.ControlPadlock.AddChild(new GUIButtonControl(ButtonStyles.UnlockCostume, string.Empty, new Rect(0f, -2f, 185f, 80f), new GUIButtonFunction(this.OnUnlockCostume), eScaleType, new Vector2(0.5f, 0f)));
@@ -402,20 +397,20 @@ public class MenuSys : MenuSysData
 	{
 		float buttonWidth = 140f * DrawingSettings.HeightMultiplier;
 		float buttonHeight = 122f * DrawingSettings.HeightMultiplier;
-		float buttonX = (float)Screen.width - buttonWidth - 10f * DrawingSettings.HeightMultiplier;
-		float buttonY = (float)Screen.height - buttonHeight - 10f * DrawingSettings.HeightMultiplier;
+		float buttonX = Screen.width - buttonWidth - 10f * DrawingSettings.HeightMultiplier;
+		float buttonY = Screen.height - buttonHeight - 10f * DrawingSettings.HeightMultiplier;
 		this.HUDPauseButtonRect = new Rect(buttonX, buttonY, buttonWidth, buttonHeight);
 		this.HUDTextures.RectSuperResurrection = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier * 3f, buttonWidth, buttonHeight);
 		this.HUDTextures.RectBoost = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier * 2f, buttonWidth, buttonHeight);
 		this.HUDTextures.RectSuperBoost = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier, buttonWidth, buttonHeight);
 		float scoreX = 10f * DrawingSettings.HeightMultiplier;
 		float scoreY = 12f * DrawingSettings.HeightMultiplier;
-		float scoreWidth = (float)this.HUDTextures.HUDScoreTexture.width * DrawingSettings.HeightMultiplier;
-		float scoreHeight = (float)this.HUDTextures.HUDScoreTexture.height * DrawingSettings.HeightMultiplier;
+		float scoreWidth = this.HUDTextures.HUDScoreTexture.width * DrawingSettings.HeightMultiplier;
+		float scoreHeight = this.HUDTextures.HUDScoreTexture.height * DrawingSettings.HeightMultiplier;
 		this.HUDScoreTextRect = new Rect(scoreX, scoreY, scoreWidth, scoreHeight);
 		float multiplierWidth = 56f * DrawingSettings.HeightMultiplier;
 		float multiplierHeight = 430f * DrawingSettings.HeightMultiplier;
-		float multiplierY = (float)(Screen.height / 2) - multiplierHeight / 2f + 10f * DrawingSettings.HeightMultiplier;
+		float multiplierY = Screen.height / 2 - multiplierHeight / 2f + 10f * DrawingSettings.HeightMultiplier;
 		this.HUDMultiplierRect = new Rect(15f * DrawingSettings.HeightMultiplier, multiplierY, multiplierWidth, multiplierHeight);
 		this.HUDMultiplierTextRect = new Rect(this.HUDMultiplierRect.x, this.HUDMultiplierRect.y, 50f * DrawingSettings.HeightMultiplier, 60f * DrawingSettings.HeightMultiplier);
 		float glowWidth = 86f * DrawingSettings.HeightMultiplier;
@@ -452,12 +447,12 @@ public class MenuSys : MenuSysData
 	{
 		float width = 615f * DrawingSettings.HeightMultiplier;
 		float height = 299f * DrawingSettings.HeightMultiplier;
-		if (width > (float)Screen.width)
+		if (width > Screen.width)
 		{
 			width = 615f * DrawingSettings.WidthMultiplier;
 			height = 299f * DrawingSettings.WidthMultiplier;
 		}
-		this.m_LogoRect = new Rect((float)(Screen.width / 2) - width / 2f, 10f * DrawingSettings.HeightMultiplier, width, height);
+		this.m_LogoRect = new Rect(Screen.width / 2 - width / 2f, 10f * DrawingSettings.HeightMultiplier, width, height);
 	}
 	
 	private void ConstructMainMenuButtons()
@@ -466,7 +461,7 @@ public class MenuSys : MenuSysData
 		this.m_MainMenuButtonGap = 5f * DrawingSettings.HeightMultiplier;
 		this.m_MainMenuButtonWidth = ButtonTargetWidth * DrawingSettings.HeightMultiplier;
 		this.m_MainMenuButtonHeight = 122f * DrawingSettings.HeightMultiplier;
-		this.m_MainMenuButtonXPos = (float)(Screen.width / 2) - this.m_MainMenuButtonWidth / 2f;
+		this.m_MainMenuButtonXPos = Screen.width / 2 - this.m_MainMenuButtonWidth / 2f;
 		this.m_MainMenuButtonStartHeight = 300f * DrawingSettings.HeightMultiplier;
 		this.m_GUIMainMenuPlayButton = new GUIButtonControl(ButtonStyles.Play, string.Empty, new Rect(0f, 0f, 370f, 122f), new GUIButtonFunction(this.OnPlayPressed), eScaleType);
 		this.m_GUIMainMenuPlayButton.Anchor = new Vector2(0.5f, 1f);
@@ -475,17 +470,17 @@ public class MenuSys : MenuSysData
 		this.m_GUIMainMenuStoreButton = (GUIButtonControl)this.m_GUIMainMenuPlayButton.AddChild(new GUIButtonControl(this.StyleStoreButton, string.Empty, new Rect(0f, -130f, 370f, 122f), new GUIButtonFunction(this.OnMenuStorePressed), eScaleType, new Vector2(0.5f, 0f)));
 		float titleWidth = 344f * DrawingSettings.HeightMultiplier;
 		float titleHeight = 72f * DrawingSettings.HeightMultiplier;
-		this.StatisticsTitleRect = new Rect((float)(Screen.width / 2) - titleWidth / 2f, 30f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
+		this.StatisticsTitleRect = new Rect(Screen.width / 2 - titleWidth / 2f, 30f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
 		float pauseTitleWidth = 235f * DrawingSettings.HeightMultiplier;
 		float pauseTitleHeight = 72f * DrawingSettings.HeightMultiplier;
-		this.PauseTitleRect = new Rect((float)(Screen.width / 2) - pauseTitleWidth / 2f, 30f * DrawingSettings.HeightMultiplier, pauseTitleWidth, pauseTitleHeight);
+		this.PauseTitleRect = new Rect(Screen.width / 2 - pauseTitleWidth / 2f, 30f * DrawingSettings.HeightMultiplier, pauseTitleWidth, pauseTitleHeight);
 		this.AchievementControl = new GUITextureControl(this.AchievementIcon, new Rect(-10f, -150f, 78f, 75f), E_ScaleType.Height, new Vector2(1f, 1f));
 		this.m_ControlBackButton = new GUIButtonControl(this.StyleBackButton, string.Empty, new Rect(15f, -15f, 140f, 122f), new GUIButtonFunction(this.OnBackPressed), E_ScaleType.Width, new Vector2(0f, 1f));
 		this.m_BuyMoreCoins = new GUIButtonControl(this.StyleMoreCoinsButton, string.Empty, new Rect(200f, -15f, 400f, 122f), new GUIButtonFunction(this.OnMoreCoinsPressed), E_ScaleType.Width, new Vector2(0f, 1f));
 	}
 	
 	private void OnFBPressed() {
-		UnityEngine.Debug.Log ("OnFBPressed");
+		Debug.Log ("OnFBPressed");
 	}
 	
 	public void facebookLogged() {
@@ -500,7 +495,7 @@ public class MenuSys : MenuSysData
 		{
 			float titleWidth = 369f * DrawingSettings.HeightMultiplier;
 			float titleHeight = 73f * DrawingSettings.HeightMultiplier;
-			this.MoreCoinsTitleRect = new Rect((float)(Screen.width / 2) - titleWidth / 2f, 11f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
+			this.MoreCoinsTitleRect = new Rect(Screen.width / 2 - titleWidth / 2f, 11f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
 		}
 		float buttonSpacing = 105f;
 		this.GUIMoreCoins.ButtonCoinPurchaseA = new GUIButtonControl(ButtonStyles.MoreCoinsBronze, string.Empty, new Rect(0f, 150f, 338f, 111f), new GUIButtonFunction(this.OnCoinAPurchasePressed), E_ScaleType.Height, new Vector2(0.5f, 0f));
@@ -533,11 +528,11 @@ public class MenuSys : MenuSysData
 	{
 		this.ConstructOptionsTextures();
 		float sliderWidth = 387f * DrawingSettings.WidthMultiplier;
-		this.m_SensitivitySlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - sliderWidth / 2f, 300f, 387f, 35f));
-		this.m_SoundSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - sliderWidth / 2f, 500f, 387f, 35f));
-		this.m_MusicSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect((float)(Screen.width / 2) - sliderWidth / 2f, 700f, 387f, 35f));
+		this.m_SensitivitySlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect(Screen.width / 2 - sliderWidth / 2f, 300f, 387f, 35f));
+		this.m_SoundSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect(Screen.width / 2 - sliderWidth / 2f, 500f, 387f, 35f));
+		this.m_MusicSlider = new GUISlider(this.m_SliderTexture, this.m_SliderThumbTexture, new Rect(Screen.width / 2 - sliderWidth / 2f, 700f, 387f, 35f));
 		this.UpdateButtonText();
-		this.m_SensitivitySlider.sliderPos = (float)(GameData.OptionSensitivity = PlayerData.Sensitivity);
+		this.m_SensitivitySlider.sliderPos = GameData.OptionSensitivity = PlayerData.Sensitivity;
 		this.m_MusicSlider.sliderPos = GameData.OptionMusicVolume = PlayerData.Music;
 		this.m_SoundSlider.sliderPos = GameData.OptionSoundVolume = PlayerData.Sound;
 	}
@@ -548,25 +543,25 @@ public class MenuSys : MenuSysData
 		{
 			float width = 258f * DrawingSettings.HeightMultiplier;
 			float height = 72f * DrawingSettings.HeightMultiplier;
-			this.OptionsTitleRect = new Rect((float)(Screen.width / 2) - width / 2f, 30f * DrawingSettings.HeightMultiplier, width, height);
+			this.OptionsTitleRect = new Rect(Screen.width / 2 - width / 2f, 30f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		if (this.OptionsSensitivityTexture != null)
 		{
 			float width = 248f * DrawingSettings.HeightMultiplier;
 			float height = 72f * DrawingSettings.HeightMultiplier;
-			this.OptionsSensitivityRect = new Rect((float)(Screen.width / 2) - width / 2f, 230f * DrawingSettings.HeightMultiplier, width, height);
+			this.OptionsSensitivityRect = new Rect(Screen.width / 2 - width / 2f, 230f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		if (this.OptionsSoundTexture != null)
 		{
 			float width = 144f * DrawingSettings.HeightMultiplier;
 			float height = 58f * DrawingSettings.HeightMultiplier;
-			this.OptionsSoundRect = new Rect((float)(Screen.width / 2) - width / 2f, 430f * DrawingSettings.HeightMultiplier, width, height);
+			this.OptionsSoundRect = new Rect(Screen.width / 2 - width / 2f, 430f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		if (this.OptionsMusicTexture != null)
 		{
 			float width = 137f * DrawingSettings.HeightMultiplier;
 			float height = 56f * DrawingSettings.HeightMultiplier;
-			this.OptionsMusicRect = new Rect((float)(Screen.width / 2) - width / 2f, 630f * DrawingSettings.HeightMultiplier, width, height);
+			this.OptionsMusicRect = new Rect(Screen.width / 2 - width / 2f, 630f * DrawingSettings.HeightMultiplier, width, height);
 		}
 		this.MinusA = new GUITextureControl(this.OptionsMinus.Texture, new Rect(-250f, 315f, 26f, 15f), E_ScaleType.Height, new Vector2(0.5f, 0f));
 		this.MinusB = new GUITextureControl(this.OptionsMinus.Texture, new Rect(-250f, 515f, 26f, 15f), E_ScaleType.Height, new Vector2(0.5f, 0f));
@@ -607,18 +602,17 @@ public class MenuSys : MenuSysData
 	private void ConstructStore()
 	{
 		this.m_TouchScroll.rowSize = new Vector2(572f * DrawingSettings.HeightMultiplier, 142f * DrawingSettings.HeightMultiplier);
-		if (this.m_TouchScroll.rowSize.x > (float)(Screen.width - 20))
+		if (this.m_TouchScroll.rowSize.x > Screen.width - 20)
 		{
-			TouchScrollList touchScrollList = this.m_TouchScroll;
-			touchScrollList.rowSize = new Vector2((float)(Screen.width - 20), touchScrollList.rowSize.y);
+			this.m_TouchScroll.rowSize = new Vector2(Screen.width - 20, this.m_TouchScroll.rowSize.y);
 		}
 		this.m_TouchScroll.windowMargin = new Vector2(0f, 165f * DrawingSettings.HeightMultiplier);
 		this.m_TouchScroll.rowSpacing = -5f * DrawingSettings.HeightMultiplier;
-		this.m_ArrowWidth = (float)this.UpArrow.width * DrawingSettings.HeightMultiplier;
-		this.m_ArrowHeight = (float)this.UpArrow.height * DrawingSettings.HeightMultiplier;
-		this.m_ArrowXPos = (float)Screen.width - this.m_ArrowWidth;
-		this.m_UpArrowYPos = (float)(Screen.height / 2) - 80f * DrawingSettings.HeightMultiplier;
-		this.m_DownArrowYPos = (float)(Screen.height / 2) + 80f * DrawingSettings.HeightMultiplier;
+		this.m_ArrowWidth = this.UpArrow.width * DrawingSettings.HeightMultiplier;
+		this.m_ArrowHeight = this.UpArrow.height * DrawingSettings.HeightMultiplier;
+		this.m_ArrowXPos = Screen.width - this.m_ArrowWidth;
+		this.m_UpArrowYPos = Screen.height / 2 - 80f * DrawingSettings.HeightMultiplier;
+		this.m_DownArrowYPos = Screen.height / 2 + 80f * DrawingSettings.HeightMultiplier;
 		GUITouchScrollButton.LevelBars = this.StoreTextures.UpgradeLevelTextures;
 		GUITouchScrollButton.UpgradeTextButton = this.StoreTextures.UpgradeTextButtonTexture;
 		GUITouchScrollButton.UpgradeMoneyIcon = this.StoreTextures.UpgradeMoneyIconTexture;
@@ -722,10 +716,10 @@ public class MenuSys : MenuSysData
 		this.StoreButtonPermaSuperBoost.MonetaryAmount = PlayerData.PermaSuperBoostPrice;
 		this.StoreButtonPermaSuperBoost.type = GUITouchScrollButton.TouchScrollButtonType.PermanentAbility;
 		this.m_TouchScroll.m_Buttons.Add(this.StoreButtonPermaSuperBoost);
-		((TouchScrollList)this.m_TouchScroll).gameObject.active = false;
+		this.m_TouchScroll.gameObject.active = false;
 		float titleWidth = 192f * DrawingSettings.HeightMultiplier;
 		float titleHeight = 73f * DrawingSettings.HeightMultiplier;
-		this.StoreTitleRect = new Rect((float)(Screen.width / 2) - titleWidth / 2f, 10f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
+		this.StoreTitleRect = new Rect(Screen.width / 2 - titleWidth / 2f, 10f * DrawingSettings.HeightMultiplier, titleWidth, titleHeight);
 		this.StoreTextures.Constructed = true;
 	}
 	
@@ -1149,7 +1143,7 @@ public class MenuSys : MenuSysData
 	
 	private void DrawCenteredText(float height, string text)
 	{
-		GUI.Label(new Rect(0f, height * DrawingSettings.HeightMultiplier, (float)Screen.width, (float)Screen.height), text, this.StyleMenuText);
+		GUI.Label(new Rect(0f, height * DrawingSettings.HeightMultiplier, Screen.width, Screen.height), text, this.StyleMenuText);
 	}
 	
 	private void DrawCoins()
@@ -1637,7 +1631,7 @@ public class MenuSys : MenuSysData
 				{
 					this.m_WasInStore = false;
 					AudioManager.PlayMenuBack();
-					((TouchScrollList)this.m_TouchScroll).gameObject.active = false;
+					this.m_TouchScroll.gameObject.active = false;
 					Characters.Deactivate();
 					Characters.Back.SetActiveRecursively(false);
 					this.OnStorePressed();
@@ -1647,7 +1641,7 @@ public class MenuSys : MenuSysData
 		}
 		this.OpenMenu();
 		AudioManager.PlayMenuBack();
-		((TouchScrollList)this.m_TouchScroll).gameObject.active = false;
+		this.m_TouchScroll.gameObject.active = false;
 		Characters.Deactivate();
 		Characters.Back.SetActiveRecursively(false);
 	}
@@ -1657,9 +1651,7 @@ public class MenuSys : MenuSysData
 		GameData.CoinsToSpend = PlayerData.Coins;
 		if (GameData.CoinsToSpend >= PlayerData.BoostPrice)
 		{
-			int coins = PlayerData.Coins;
-			int boostPrice = PlayerData.BoostPrice;
-			PlayerData.Coins = coins - boostPrice;
+			PlayerData.Coins -= PlayerData.BoostPrice;
 			PlayerData.Boost++;
 			GameData.CoinsToSpend = PlayerData.Coins;
 			GameData.BoostQuantity = PlayerData.Boost;
@@ -1691,9 +1683,7 @@ public class MenuSys : MenuSysData
 				{
 					PlayerData.CoinMultiplier++;
 				}
-				int coins = PlayerData.Coins;
-				int coinMultiplierPrices = PlayerData.CoinMultiplierPrices[GameData.CoinMultiplierLevel];
-				PlayerData.Coins = coins - coinMultiplierPrices;
+				PlayerData.Coins -= PlayerData.CoinMultiplierPrices[GameData.CoinMultiplierLevel];
 				if (PlayerData.Coins < 0)
 				{
 					PlayerData.Coins = 0;
@@ -1724,9 +1714,7 @@ public class MenuSys : MenuSysData
 		GameData.CoinsToSpend = PlayerData.Coins;
 		if (GameData.CoinsToSpend >= PlayerData.DoubleJumpPrice)
 		{
-			int coins = PlayerData.Coins;
-			int doubleJumpPrice = PlayerData.DoubleJumpPrice;
-			PlayerData.Coins = coins - doubleJumpPrice;
+			PlayerData.Coins -= PlayerData.DoubleJumpPrice;
 			PlayerData.DoubleJump++;
 			GameData.CoinsToSpend = PlayerData.Coins;
 			GameData.DoubleJumpQuantity = PlayerData.DoubleJump;
@@ -1758,9 +1746,7 @@ public class MenuSys : MenuSysData
 				{
 					PlayerData.Invincibility++;
 				}
-				int coins = PlayerData.Coins;
-				int invincibilityPrices = PlayerData.InvincibilityPrices[GameData.InvincibilityLevel];
-				PlayerData.Coins = coins - invincibilityPrices;
+				PlayerData.Coins -= PlayerData.InvincibilityPrices[GameData.InvincibilityLevel];
 				if (PlayerData.Coins < 0)
 				{
 					PlayerData.Coins = 0;
@@ -1804,9 +1790,7 @@ public class MenuSys : MenuSysData
 				{
 					PlayerData.Magnet++;
 				}
-				int coins = PlayerData.Coins;
-				int magnetPrices = PlayerData.MagnetPrices[GameData.MagnetLevel];
-				PlayerData.Coins = coins - magnetPrices;
+				PlayerData.Coins -= PlayerData.MagnetPrices[GameData.MagnetLevel];
 				if (PlayerData.Coins < 0)
 				{
 					PlayerData.Coins = 0;
@@ -1839,9 +1823,7 @@ public class MenuSys : MenuSysData
 		{
 			if (GameData.CoinsToSpend >= PlayerData.PermaBoostPrice)
 			{
-				int coins = PlayerData.Coins;
-				int permaBoostPrice = PlayerData.PermaBoostPrice;
-				PlayerData.Coins = coins - permaBoostPrice;
+				PlayerData.Coins -= PlayerData.PermaBoostPrice;
 				GameData.CoinsToSpend = PlayerData.Coins;
 				AudioManager.PlayShopUpgrade();
 				PlayerData.PermaBoost = 1;
@@ -1861,9 +1843,7 @@ public class MenuSys : MenuSysData
 		{
 			if (GameData.CoinsToSpend >= PlayerData.PermaDoubleJumpPrice)
 			{
-				int coins = PlayerData.Coins;
-				int permaDoubleJumpPrice = PlayerData.PermaDoubleJumpPrice;
-				PlayerData.Coins = coins - permaDoubleJumpPrice;
+				PlayerData.Coins -= PlayerData.PermaDoubleJumpPrice;
 				GameData.CoinsToSpend = PlayerData.Coins;
 				AudioManager.PlayShopUpgrade();
 				PlayerData.PermaDoubleJump = 1;
@@ -1887,9 +1867,7 @@ public class MenuSys : MenuSysData
 		{
 			if (GameData.CoinsToSpend >= PlayerData.PermaSuperBoostPrice)
 			{
-				int coins = PlayerData.Coins;
-				int permaSuperBoostPrice = PlayerData.PermaSuperBoostPrice;
-				PlayerData.Coins = coins - permaSuperBoostPrice;
+				PlayerData.Coins -= PlayerData.PermaSuperBoostPrice;
 				GameData.CoinsToSpend = PlayerData.Coins;
 				AudioManager.PlayShopUpgrade();
 				PlayerData.PermaSuperBoost = 1;
@@ -1907,9 +1885,7 @@ public class MenuSys : MenuSysData
 		GameData.CoinsToSpend = PlayerData.Coins;
 		if (GameData.CoinsToSpend >= PlayerData.ResurrectionPrice)
 		{
-			int coins = PlayerData.Coins;
-			int resurrectionPrice = PlayerData.ResurrectionPrice;
-			PlayerData.Coins = coins - resurrectionPrice;
+			PlayerData.Coins -= PlayerData.ResurrectionPrice;
 			PlayerData.Resurrection++;
 			GameData.CoinsToSpend = PlayerData.Coins;
 			GameData.ResurrectionQuantity = PlayerData.Resurrection;
@@ -2208,9 +2184,7 @@ public class MenuSys : MenuSysData
 				{
 					PlayerData.Sprint++;
 				}
-				int coins = PlayerData.Coins;
-				int sprintPrices = PlayerData.SprintPrices[GameData.SprintLevel];
-				PlayerData.Coins = coins - sprintPrices;
+				PlayerData.Coins -= PlayerData.SprintPrices[GameData.SprintLevel];
 				if (PlayerData.Coins < 0)
 				{
 					PlayerData.Coins = 0;
@@ -2241,9 +2215,7 @@ public class MenuSys : MenuSysData
 		GameData.CoinsToSpend = PlayerData.Coins;
 		if (GameData.CoinsToSpend >= PlayerData.SuperBoostPrice)
 		{
-			int coins = PlayerData.Coins;
-			int superBoostPrice = PlayerData.SuperBoostPrice;
-			PlayerData.Coins = coins - superBoostPrice;
+			PlayerData.Coins -= PlayerData.SuperBoostPrice;
 			PlayerData.SuperBoost++;
 			GameData.CoinsToSpend = PlayerData.Coins;
 			GameData.SuperBoostQuantity = PlayerData.SuperBoost;
@@ -2262,9 +2234,7 @@ public class MenuSys : MenuSysData
 		GameData.CoinsToSpend = PlayerData.Coins;
 		if (GameData.CoinsToSpend >= PlayerData.SuperResurrectionPrice)
 		{
-			int coins = PlayerData.Coins;
-			int superResurrectionPrice = PlayerData.SuperResurrectionPrice;
-			PlayerData.Coins = coins - superResurrectionPrice;
+			PlayerData.Coins -= PlayerData.SuperResurrectionPrice;
 			PlayerData.SuperResurrection++;
 			GameData.CoinsToSpend = PlayerData.Coins;
 			GameData.SuperResurrectionQuantity = PlayerData.SuperResurrection;
@@ -2296,9 +2266,7 @@ public class MenuSys : MenuSysData
 				{
 					PlayerData.TimeSlow++;
 				}
-				int coins = PlayerData.Coins;
-				int timeSlowPrices = PlayerData.TimeSlowPrices[GameData.TimeSlowlevel];
-				PlayerData.Coins = coins - timeSlowPrices;
+				PlayerData.Coins -= PlayerData.TimeSlowPrices[GameData.TimeSlowlevel];
 				if (PlayerData.Coins < 0)
 				{
 					PlayerData.Coins = 0;
@@ -2342,9 +2310,7 @@ public class MenuSys : MenuSysData
 				{
 					PlayerData.TripleValue++;
 				}
-				int coins = PlayerData.Coins;
-				int tripleValuePrices = PlayerData.TripleValuePrices[GameData.TripleValueLevel];
-				PlayerData.Coins = coins - tripleValuePrices;
+				PlayerData.Coins -= PlayerData.TripleValuePrices[GameData.TripleValueLevel];
 				if (PlayerData.Coins < 0)
 				{
 					PlayerData.Coins = 0;
@@ -2633,7 +2599,7 @@ public class MenuSys : MenuSysData
 		{
 			AppLovin.ShowInterstitial();
 			AdBuddizBinding.ShowAd();
-			UnityEngine.Debug.Log ("Onpause");			
+			Debug.Log ("Onpause");			
 			GameData.GameState = GameState.Pause;
             Time.timeScale = 0f;
             GUIPause.LabelScoreText.DrawText = Utility.NumberWithCommas((int)GameData.ScoreThisRun);
@@ -2829,7 +2795,7 @@ public class MenuSys : MenuSysData
 		}
 		this.OpenMoreCoins();
 		AudioManager.PlayMenuForward();
-		((TouchScrollList)this.m_TouchScroll).gameObject.active = false;
+		this.m_TouchScroll.gameObject.active = false;
 	}
 	
 	private void OnMoreGamesPressed()
@@ -3056,9 +3022,9 @@ public class MenuSys : MenuSysData
 			case GameState.MenuStore:
 			{
 				this.m_TouchScroll.OnUpdate();
-				if (!((TouchScrollList)this.m_TouchScroll).gameObject.active)
+				if (!this.m_TouchScroll.gameObject.active)
 				{
-					((TouchScrollList)this.m_TouchScroll).gameObject.SetActiveRecursively(true);
+					this.m_TouchScroll.gameObject.SetActiveRecursively(true);
 				}
 				this.UpdateScrollArrows();
 				this.m_BuyMoreCoins.OnUpdate(this.m_ScreenRect);
@@ -3169,7 +3135,7 @@ public class MenuSys : MenuSysData
 	protected void OpenMoreCoinsFromMessageBox()
 	{
 		GameData.MovingBackBarDown = false;
-		this.m_MenuSlideFunction = new MenuSysData.MenuSlideFunction(this.OpenMoreCoins);
+		this.m_MenuSlideFunction = new MenuSlideFunction(this.OpenMoreCoins);
 	}
 	
 	private void OpenOptions()
@@ -3179,7 +3145,7 @@ public class MenuSys : MenuSysData
 			this.ConstructOptions();
 		}
 		this.m_Logo.Unload();
-		this.m_SensitivitySlider.sliderPos = (float)(GameData.OptionSensitivity = PlayerData.Sensitivity);
+		this.m_SensitivitySlider.sliderPos = GameData.OptionSensitivity = PlayerData.Sensitivity;
 		this.m_MusicSlider.sliderPos = GameData.OptionMusicVolume = PlayerData.Music;
 		this.m_SoundSlider.sliderPos = GameData.OptionSoundVolume = PlayerData.Sound;
 		GameData.GameState = GameState.MenuOptions;
@@ -3212,7 +3178,7 @@ public class MenuSys : MenuSysData
 			this.ConstructStore();
 		}
 		this.storeTimer = 1f;
-		((TouchScrollList)this.m_TouchScroll).gameObject.active = true;
+		this.m_TouchScroll.gameObject.active = true;
 		GameData.TimeSlowlevel = PlayerData.TimeSlow;
 		GameData.SprintLevel = PlayerData.Sprint;
 		GameData.InvincibilityLevel = PlayerData.Invincibility;
@@ -3249,7 +3215,7 @@ public class MenuSys : MenuSysData
 			this.m_CountdownTimerStyle.font = FontManager.Manager.GetFont(string.Empty, 70);
 			this.m_CountdownTimerStyle.alignment = TextAnchor.MiddleCenter;
 			this.m_CountdownTimerStyle.normal.textColor = Color.white;
-			this.m_CountdownTimerControl = new GUILabelControl("3", new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.m_CountdownTimerStyle, E_ScaleType.NoScale);
+			this.m_CountdownTimerControl = new GUILabelControl("3", new Rect(0f, 0f, Screen.width, Screen.height), this.m_CountdownTimerStyle, E_ScaleType.NoScale);
 		}
 		this.m_CountdownTimerControl.Active = true;
 		GameData.IsPaused = true;
@@ -3284,10 +3250,10 @@ public class MenuSys : MenuSysData
 	
 	public static Rect screenRect(float tx, float ty, float tw, float th)
 	{
-		float _x = tx * (float)Screen.width;
-		float _y = ty * (float)Screen.height;
-		float _w = tw * (float)Screen.width;
-		return new Rect(_x, _y, _w, th * (float)Screen.height);
+		float _x = tx * Screen.width;
+		float _y = ty * Screen.height;
+		float _w = tw * Screen.width;
+		return new Rect(_x, _y, _w, th * Screen.height);
 	}
 	
 	public void SetupFonts()
@@ -3351,8 +3317,7 @@ public class MenuSys : MenuSysData
 	
 	private IEnumerator ShowTutorialArrow(GUITextureControl arrowControl, float distance, float timer, Vector2 src, Vector2 dst)
 	{
-		Rect drawRect;
-		drawRect = default(Rect);
+		Rect drawRect = default(Rect);
 		float clampedTime = 0f;
 		timer = 0f;
 		if (!this.cancelArrows)
@@ -3383,7 +3348,7 @@ public class MenuSys : MenuSysData
 	
 	private bool SmallButtonPressed(float height, GUIStyle buttonStyle)
 	{
-		return GUI.Button(new Rect((float)(Screen.width / 2) - 81f * DrawingSettings.WidthMultiplier, height * DrawingSettings.HeightMultiplier, 162f * DrawingSettings.WidthMultiplier, 79f * DrawingSettings.WidthMultiplier), string.Empty, buttonStyle);
+		return GUI.Button(new Rect(Screen.width / 2 - 81f * DrawingSettings.WidthMultiplier, height * DrawingSettings.HeightMultiplier, 162f * DrawingSettings.WidthMultiplier, 79f * DrawingSettings.WidthMultiplier), string.Empty, buttonStyle);
 	}
 	
 	private void IAPInit()
@@ -3464,7 +3429,7 @@ public class MenuSys : MenuSysData
 			string StoreToUse="Apple";
 			StoreToUse="google";
 		} catch(Exception e) {
-			UnityEngine.Debug.Log("An Exception was caught with: " + e.Message);
+			Debug.Log("An Exception was caught with: " + e.Message);
 		}
 	}
 	
@@ -3475,7 +3440,7 @@ public class MenuSys : MenuSysData
 	
 	private void purchaseFailed(string reason)
 	{
-		UnityEngine.Debug.Log("purchaseFailedEvent: " + reason);
+		Debug.Log("purchaseFailedEvent: " + reason);
 	}
 	
 	private void purchaseCancelled(string reason)
@@ -3492,15 +3457,15 @@ public class MenuSys : MenuSysData
 		base.useGUILayout = false;
 		templeRunobject = UnityEngine.Object.FindObjectOfType(typeof(csTempleRun)) as csTempleRun;
 		this.m_FadeTexture = DrawingSettings.FadeTexture;
-		this.m_ScreenRect = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
-		this.m_ButtonXPos = (float)(Screen.width / 2) - 205f * DrawingSettings.WidthMultiplier;
+		this.m_ScreenRect = new Rect(0f, 0f, Screen.width, Screen.height);
+		this.m_ButtonXPos = Screen.width / 2 - 205f * DrawingSettings.WidthMultiplier;
 		this.m_ButtonWidth = ButtonTargetWidth * DrawingSettings.WidthMultiplier;
 		this.m_ButtonHeight = 122f * DrawingSettings.WidthMultiplier;
 		GameData.OptionSensitivity = PlayerData.Sensitivity;
 		GameData.OptionMusicVolume = PlayerData.Music;
 		GameData.OptionSoundVolume = PlayerData.Sound;
 		this.m_MusicSource.volume = GameData.OptionMusicVolume;
-		GameData.BestScore = (int)PlayerData.BestScore;
+		GameData.BestScore = PlayerData.BestScore;
 		this.ConstructLogoRect();
 		this.ConstructMainMenuButtons();
 		this.ConstructCoinCountTextures();
@@ -3565,7 +3530,7 @@ public class MenuSys : MenuSysData
 	public void UpdateAchievements()
 	{
 		GameData.ScoreMultiplier = 1;
-		for (int i = 0; i < (int)AchievementData.Achievements.Length; i++)
+		for (int i = 0; i < AchievementData.Achievements.Length; i++)
 		{
 			if (AchievementData.Achievements[i].Progress < AchievementData.Achievements[i].Goal)
 			{
@@ -3646,11 +3611,11 @@ public class MenuSys : MenuSysData
 				this.highscoreBounceUp = true;
 			}
 		}
-        Vector2 rectCenter = new Vector2((float)(Screen.width / 2) + 160f * DrawingSettings.HeightMultiplier, 110f * DrawingSettings.HeightMultiplier);
-        float widthA = ((float)GUIGameover.TextureHighScoreStar.width + this.m_HighscoreSizeOffset) * DrawingSettings.HeightMultiplier;
-        float heightA = ((float)GUIGameover.TextureHighScoreStar.height + this.m_HighscoreSizeOffset) * DrawingSettings.HeightMultiplier;
-        float widthB = (float)GUIGameover.TextureHighScoreText.width * DrawingSettings.HeightMultiplier;
-        float heightB = (float)GUIGameover.TextureHighScoreText.height * DrawingSettings.HeightMultiplier;
+        Vector2 rectCenter = new Vector2(Screen.width / 2 + 160f * DrawingSettings.HeightMultiplier, 110f * DrawingSettings.HeightMultiplier);
+        float widthA = (GUIGameover.TextureHighScoreStar.width + this.m_HighscoreSizeOffset) * DrawingSettings.HeightMultiplier;
+        float heightA = (GUIGameover.TextureHighScoreStar.height + this.m_HighscoreSizeOffset) * DrawingSettings.HeightMultiplier;
+        float widthB = GUIGameover.TextureHighScoreText.width * DrawingSettings.HeightMultiplier;
+        float heightB = GUIGameover.TextureHighScoreText.height * DrawingSettings.HeightMultiplier;
         GUIGameover.RectHighScoreStar = new Rect(rectCenter.x - widthA / 2f, rectCenter.y - heightA / 2f, widthA, heightA);
         GUIGameover.RectHighScoreText = new Rect(rectCenter.x - widthB / 2f, rectCenter.y - heightB / 2f, widthB, heightB);
 		if (Input.GetKeyDown(KeyCode.LeftArrow))
@@ -3686,8 +3651,8 @@ public class MenuSys : MenuSysData
 		{
 			this.OnHomePressed();
 		}
-		Rect rect = new Rect((float)(Screen.width - 113), (float)Screen.height - 262f * DrawingSettings.HeightMultiplier, 113f, 262f * DrawingSettings.HeightMultiplier);
-		if (rect.Contains(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y)))
+		Rect rect = new Rect(Screen.width - 113, Screen.height - 262f * DrawingSettings.HeightMultiplier, 113f, 262f * DrawingSettings.HeightMultiplier);
+		if (rect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)))
 		{
 			GUIControl.IsMouseOverLink = true;
 			if (Input.GetMouseButtonDown(0))
@@ -3720,8 +3685,8 @@ public class MenuSys : MenuSysData
 			}
 		}
         this.HUDScoreRect = new Rect(0f, 5f * DrawingSettings.HeightMultiplier, 320f * DrawingSettings.HeightMultiplier, 64f * DrawingSettings.HeightMultiplier);
-        this.HUDCoinsTextureRect = new Rect((float)Screen.width - 80f * DrawingSettings.HeightMultiplier - GameData.CoinHUDString.Length * 18, 5f * DrawingSettings.HeightMultiplier, (float)this.HUDTextures.HUDCoinBack.width * DrawingSettings.HeightMultiplier, (float)this.HUDTextures.HUDCoinBack.height * DrawingSettings.HeightMultiplier);
-        this.HUDCoinsRect = new Rect((float)Screen.width - 500 - 10f * DrawingSettings.HeightMultiplier, 5f * DrawingSettings.HeightMultiplier, 500f, (float)this.HUDTextures.HUDCoinBack.height * DrawingSettings.HeightMultiplier);
+        this.HUDCoinsTextureRect = new Rect(Screen.width - 80f * DrawingSettings.HeightMultiplier - GameData.CoinHUDString.Length * 18, 5f * DrawingSettings.HeightMultiplier, this.HUDTextures.HUDCoinBack.width * DrawingSettings.HeightMultiplier, this.HUDTextures.HUDCoinBack.height * DrawingSettings.HeightMultiplier);
+        this.HUDCoinsRect = new Rect(Screen.width - 500 - 10f * DrawingSettings.HeightMultiplier, 5f * DrawingSettings.HeightMultiplier, 500f, this.HUDTextures.HUDCoinBack.height * DrawingSettings.HeightMultiplier);
 		this.HUDDisplayedMultiplier = (this.HUDDisplayedMultiplier + GameData.MultiplierHeight) / 2f;
 		float multiplierHeightAmount = 376f * this.HUDDisplayedMultiplier * DrawingSettings.HeightMultiplier;
 		float multiplierFillWidth = 23f * DrawingSettings.HeightMultiplier;
@@ -3827,9 +3792,9 @@ public class MenuSys : MenuSysData
                 this.GUITutorial.ControlJumpTexture.Alpha = GUITutorial.TutorialAlpha;
                 if (!this.m_TutorialJumpShown)
                 {
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlUpArrow, 225f, 0.1f, new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 + 100)), new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 - 100))));
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlUpArrow, 275f, 0.1f, new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 + 100)), new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 - 100))));
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlUpArrow, 325f, 0.1f, new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 + 100)), new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 - 100))));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlUpArrow, 225f, 0.1f, new Vector2(Screen.width / 2, Screen.height / 2 + 100), new Vector2(Screen.width / 2, Screen.height / 2 - 100)));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlUpArrow, 275f, 0.1f, new Vector2(Screen.width / 2, Screen.height / 2 + 100), new Vector2(Screen.width / 2, Screen.height / 2 - 100)));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlUpArrow, 325f, 0.1f, new Vector2(Screen.width / 2, Screen.height / 2 + 100), new Vector2(Screen.width / 2, Screen.height / 2 - 100)));
                     this.GUITutorial.ControlJumpTexture.Active = true;
                     this.m_TutorialDisplayTime = 2.5f;
                     this.m_TutorialJumpShown = true;
@@ -3841,9 +3806,9 @@ public class MenuSys : MenuSysData
                 this.GUITutorial.ControlSlideTexture.Alpha = GUITutorial.TutorialAlpha;
                 if (!this.m_TutorialSlideShown)
                 {
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlDownArrow, 400f, 0.1f, new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 - 100)), new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 + 100))));
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlDownArrow, 450f, 0.1f, new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 - 100)), new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 + 100))));
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlDownArrow, 500f, 0.1f, new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 - 100)), new Vector2((float)(Screen.width / 2), (float)(Screen.height / 2 + 100))));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlDownArrow, 400f, 0.1f, new Vector2(Screen.width / 2, Screen.height / 2 - 100), new Vector2(Screen.width / 2, Screen.height / 2 + 100)));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlDownArrow, 450f, 0.1f, new Vector2(Screen.width / 2, Screen.height / 2 - 100), new Vector2(Screen.width / 2, Screen.height / 2 + 100)));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlDownArrow, 500f, 0.1f, new Vector2(Screen.width / 2, Screen.height / 2 - 100), new Vector2(Screen.width / 2, Screen.height / 2 + 100)));
                     this.GUITutorial.ControlSlideTexture.Active = true;
                     this.m_TutorialDisplayTime = 2.5f;
                     this.m_TutorialSlideShown = true;
@@ -3855,9 +3820,9 @@ public class MenuSys : MenuSysData
                 this.GUITutorial.ControlCornerTexture.Alpha = GUITutorial.TutorialAlpha;
                 if (!this.m_TutorialCornersShown)
                 {
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlLeftArrow, 600f, 0.1f, new Vector2((float)(Screen.width / 2 + 100), (float)(Screen.height / 2)), new Vector2((float)(Screen.width / 2 - 100), (float)(Screen.height / 2))));
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlRightArrow, 650f, 0.1f, new Vector2((float)(Screen.width / 2 - 100), (float)(Screen.height / 2)), new Vector2((float)(Screen.width / 2 + 100), (float)(Screen.height / 2))));
-                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlLeftArrow, 700f, 0.1f, new Vector2((float)(Screen.width / 2 + 100), (float)(Screen.height / 2)), new Vector2((float)(Screen.width / 2 - 100), (float)(Screen.height / 2))));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlLeftArrow, 600f, 0.1f, new Vector2(Screen.width / 2 + 100, Screen.height / 2), new Vector2(Screen.width / 2 - 100, Screen.height / 2)));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlRightArrow, 650f, 0.1f, new Vector2(Screen.width / 2 - 100, Screen.height / 2), new Vector2(Screen.width / 2 + 100, Screen.height / 2)));
+                    base.StartCoroutine(this.ShowTutorialArrow(this.GUITutorial.ControlLeftArrow, 700f, 0.1f, new Vector2(Screen.width / 2 + 100, Screen.height / 2), new Vector2(Screen.width / 2 - 100, Screen.height / 2)));
                     this.GUITutorial.ControlCornerTexture.Active = true;
                     this.m_TutorialDisplayTime = 2.5f;
                     this.m_TutorialCornersShown = true;
@@ -3922,9 +3887,9 @@ public class MenuSys : MenuSysData
 	{
 		if (Input.GetMouseButton(0))
 		{
-			this.m_SensitivitySlider.UpdateSlider(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y));
-			this.m_SoundSlider.UpdateSlider(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y));
-			this.m_MusicSlider.UpdateSlider(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y));
+			this.m_SensitivitySlider.UpdateSlider(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+			this.m_SoundSlider.UpdateSlider(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+			this.m_MusicSlider.UpdateSlider(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
 		}
 		if (this.m_MusicSource.volume != this.m_MusicSlider.sliderPos)
 		{

@@ -112,7 +112,7 @@ public class MenuSysData : MonoBehaviour
 
 	protected float m_ArrowXPos;
 
-	protected float m_BackBarSpeed = (float)Screen.height * 3f;
+	protected float m_BackBarSpeed = Screen.height * 3f;
 
 	protected float m_ButtonHeight;
 
@@ -196,7 +196,7 @@ public class MenuSysData : MonoBehaviour
 
 	protected MenuScreenManager m_MenuManager;
 
-	protected MenuSysData.MenuSlideFunction m_MenuSlideFunction;
+	protected MenuSlideFunction m_MenuSlideFunction;
 
 	protected GUISlider m_MusicSlider;
 
