@@ -396,13 +396,13 @@ public class MenuSys : MenuSysData
 	private void ConstructHUD()
 	{
 		float buttonWidth = 140f * DrawingSettings.HeightMultiplier;
-		float buttonHeight = 122f * DrawingSettings.HeightMultiplier;
+		float buttonHeight = ButtonTargetHeight * DrawingSettings.HeightMultiplier;
 		float buttonX = Screen.width - buttonWidth - 10f * DrawingSettings.HeightMultiplier;
 		float buttonY = Screen.height - buttonHeight - 10f * DrawingSettings.HeightMultiplier;
 		this.HUDPauseButtonRect = new Rect(buttonX, buttonY, buttonWidth, buttonHeight);
-		this.HUDTextures.RectSuperResurrection = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier * 3f, buttonWidth, buttonHeight);
-		this.HUDTextures.RectBoost = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier * 2f, buttonWidth, buttonHeight);
-		this.HUDTextures.RectSuperBoost = new Rect(buttonX, buttonY - 122f * DrawingSettings.HeightMultiplier, buttonWidth, buttonHeight);
+		this.HUDTextures.RectSuperResurrection = new Rect(buttonX, buttonY - buttonHeight * 3f, buttonWidth, buttonHeight);
+		this.HUDTextures.RectBoost = new Rect(buttonX, buttonY - buttonHeight * 2f, buttonWidth, buttonHeight);
+		this.HUDTextures.RectSuperBoost = new Rect(buttonX, buttonY - buttonHeight, buttonWidth, buttonHeight);
 		float scoreX = 10f * DrawingSettings.HeightMultiplier;
 		float scoreY = 12f * DrawingSettings.HeightMultiplier;
 		float scoreWidth = this.HUDTextures.HUDScoreTexture.width * DrawingSettings.HeightMultiplier;
@@ -460,7 +460,7 @@ public class MenuSys : MenuSysData
 		E_ScaleType eScaleType = E_ScaleType.Width;
 		this.m_MainMenuButtonGap = 5f * DrawingSettings.HeightMultiplier;
 		this.m_MainMenuButtonWidth = ButtonTargetWidth * DrawingSettings.HeightMultiplier;
-		this.m_MainMenuButtonHeight = 122f * DrawingSettings.HeightMultiplier;
+		this.m_MainMenuButtonHeight = ButtonTargetHeight * DrawingSettings.HeightMultiplier;
 		this.m_MainMenuButtonXPos = Screen.width / 2 - this.m_MainMenuButtonWidth / 2f;
 		this.m_MainMenuButtonStartHeight = 300f * DrawingSettings.HeightMultiplier;
 		this.m_GUIMainMenuPlayButton = new GUIButtonControl(ButtonStyles.Play, string.Empty, new Rect(0f, 0f, 370f, 122f), new GUIButtonFunction(this.OnPlayPressed), eScaleType);
@@ -3460,7 +3460,7 @@ public class MenuSys : MenuSysData
 		this.m_ScreenRect = new Rect(0f, 0f, Screen.width, Screen.height);
 		this.m_ButtonXPos = Screen.width / 2 - 205f * DrawingSettings.WidthMultiplier;
 		this.m_ButtonWidth = ButtonTargetWidth * DrawingSettings.WidthMultiplier;
-		this.m_ButtonHeight = 122f * DrawingSettings.WidthMultiplier;
+		this.m_ButtonHeight = ButtonTargetHeight * DrawingSettings.WidthMultiplier;
 		GameData.OptionSensitivity = PlayerData.Sensitivity;
 		GameData.OptionMusicVolume = PlayerData.Music;
 		GameData.OptionSoundVolume = PlayerData.Sound;
