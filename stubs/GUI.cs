@@ -24,7 +24,7 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			GUI.Record("button", style == null ? null : style.name, text == string.Empty ? null : text, position);
-			Vector2 point = new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y);
+			Vector2 point = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y);
 			return Input.GetMouseButtonUp(0) && position.Contains(point);
 		}
 

@@ -37,7 +37,7 @@ namespace UnityEngine
 			{
 				longest = Math.Max(longest, line.Length);
 			}
-			return new Vector2((float)longest * (float)this.Size * 0.5f, (float)lines.Length * (float)this.Size * 1.2f);
+			return new Vector2(longest * this.Size * 0.5f, lines.Length * this.Size * 1.2f);
 		}
 
 		public float CalcHeight(GUIContent content, float width)
@@ -45,10 +45,10 @@ namespace UnityEngine
 			int rows = 0;
 			foreach (string line in content.text.Split('\n'))
 			{
-				float lineWidth = (float)line.Length * (float)this.Size * 0.5f;
+				float lineWidth = line.Length * this.Size * 0.5f;
 				rows += Math.Max(1, (int)Math.Ceiling(lineWidth / Math.Max(1f, width)));
 			}
-			return (float)rows * (float)this.Size * 1.2f;
+			return rows * this.Size * 1.2f;
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace UnityEngine
 		// The host's call: the mouse at a point in GUI pixels (y from the top), held or not, for the next frame.
 		public static void SetMouse(float x, float y, bool held)
 		{
-			Input.mousePosition = new Vector3(x, (float)Screen.height - y, 0f);
+			Input.mousePosition = new Vector3(x, Screen.height - y, 0f);
 			Input.s_Down = held && !Input.s_Held;
 			Input.s_Up = !held && Input.s_Held;
 			Input.s_Held = held;

@@ -15,7 +15,7 @@ public class GamePlayer : MonoBehaviour
 
 	private void Update()
 	{
-		if ((GameData.IsBoosting || GameData.IsSuperBoosting) && (float)GameData.DistanceThisRun >= this.m_PoweredUntil)
+		if ((GameData.IsBoosting || GameData.IsSuperBoosting) && GameData.DistanceThisRun >= this.m_PoweredUntil)
 		{
 			GameData.IsBoosting = false;
 			GameData.IsSuperBoosting = false;
@@ -24,7 +24,7 @@ public class GamePlayer : MonoBehaviour
 
 	public void SetPlayerAsPowered()
 	{
-		this.m_PoweredUntil = (float)GameData.DistanceThisRun + (GameData.IsSuperBoosting ? this.SuperBoostLength : this.BoostLength);
+		this.m_PoweredUntil = GameData.DistanceThisRun + (GameData.IsSuperBoosting ? this.SuperBoostLength : this.BoostLength);
 	}
 
 	public void ActivateSuperResurrection()

@@ -28,7 +28,7 @@ public class InputManager : MonoBehaviour
 
 	private void Update()
 	{
-		Vector2 point = new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y);
+		Vector2 point = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y);
 		if (Input.GetMouseButtonDown(0))
 		{
 			this.m_PressPoint = point;

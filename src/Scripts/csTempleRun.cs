@@ -88,7 +88,7 @@ public class csTempleRun : MonoBehaviour
 		this.m_CellIndex = 0;
 		this.m_Cleared = false;
 		this.m_cells.Clear();
-		while ((float)this.m_cells.Count * this.CellLength < this.PlainStart)
+		while (this.m_cells.Count * this.CellLength < this.PlainStart)
 		{
 			this.m_cells.Add(new stCell { CellType = enCellType.Run, Coins = 5 });
 		}
@@ -162,13 +162,13 @@ public class csTempleRun : MonoBehaviour
 		float step = (GameData.IsBoosting || GameData.IsSuperBoosting ? this.BoostSpeed : this.RunSpeed) * deltaTime;
 		// The HUD's banner shows when the distance is a whole 250 m: a step ends on such a mark rather than pass it.
 		int mark = ((int)this.m_Distance / csTempleRun.BannerDistance + 1) * csTempleRun.BannerDistance;
-		if (this.m_Distance + step > (float)mark)
+		if (this.m_Distance + step > mark)
 		{
-			step = (float)mark - this.m_Distance;
+			step = mark - this.m_Distance;
 		}
 		this.m_Distance += step;
 		GameData.DistanceThisRun = (int)this.m_Distance;
-		GameData.ScoreThisRun += step * (float)(GameData.ScoreMultiplier + GameData.ScoreCoinMultiplier);
+		GameData.ScoreThisRun += step * (GameData.ScoreMultiplier + GameData.ScoreCoinMultiplier);
 		while (this.m_CellIndex < (int)(this.m_Distance / this.CellLength))
 		{
 			if (!this.LeaveCell(this.m_cells[this.m_CellIndex]))
@@ -232,6 +232,6 @@ public class csTempleRun : MonoBehaviour
 			GameData.ScoreCoinMultiplier = multiplier;
 			GameData.MultiplierGlowTime = 1f;
 		}
-		GameData.MultiplierHeight = (float)(GameData.CoinsCollectedOnRun % this.CoinsPerMultiplier) / (float)this.CoinsPerMultiplier;
+		GameData.MultiplierHeight = (float)(GameData.CoinsCollectedOnRun % this.CoinsPerMultiplier) / this.CoinsPerMultiplier;
 	}
 }

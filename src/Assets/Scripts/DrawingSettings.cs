@@ -27,7 +27,7 @@ public static class DrawingSettings
 	// The art is laid out for 640 x 960: these scale it to the screen.
 	public static void DetectDimensions()
 	{
-		DrawingSettings.WidthMultiplier = (float)Screen.width / 640f;
-		DrawingSettings.HeightMultiplier = (float)Screen.height / 960f;
+		DrawingSettings.WidthMultiplier = Screen.width / 640f;
+		DrawingSettings.HeightMultiplier = Screen.height / 960f;
 	}
 }

@@ -14,7 +14,7 @@ public class FontManager : MonoBehaviour
 	// Of the fonts the scene gives, the one nearest the size the art asks for, scaled to the screen.
 	public Font GetFont(string name, int size)
 	{
-		float wanted = (float)size * DrawingSettings.HeightMultiplier;
+		float wanted = size * DrawingSettings.HeightMultiplier;
 		Font nearest = null;
 		foreach (Font font in this.Fonts)
 		{
@@ -22,7 +22,7 @@ public class FontManager : MonoBehaviour
 			{
 				continue;
 			}
-			if (nearest == null || Mathf.Abs((float)font.fontSize - wanted) < Mathf.Abs((float)nearest.fontSize - wanted))
+			if (nearest == null || Mathf.Abs(font.fontSize - wanted) < Mathf.Abs(nearest.fontSize - wanted))
 			{
 				nearest = font;
 			}

@@ -23,7 +23,7 @@ public class GUIButtonControl : GUIControl
 
 	protected override void HandleInput()
 	{
-		if (Input.GetMouseButtonUp(0) && this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y)))
+		if (Input.GetMouseButtonUp(0) && this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)))
 		{
 			this.Function();
 		}

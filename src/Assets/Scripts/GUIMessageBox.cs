@@ -33,7 +33,7 @@ public class GUIMessageBox : MonoBehaviour
 		}
 		float width = DrawingSettings.WidthMultiplier;
 		float height = DrawingSettings.HeightMultiplier;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), DrawingSettings.FadeTexture);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), DrawingSettings.FadeTexture);
 		GUI.Label(new Rect(70f * width, 330f * height, 500f * width, 200f * height), this.m_Text, this.StyleMessage);
 		if (GUI.Button(new Rect(220f * width, 560f * height, 200f * width, 100f * height), "OK", this.StyleOKButton) && this.m_Pressed)
 		{

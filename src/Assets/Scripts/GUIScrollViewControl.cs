@@ -47,14 +47,14 @@ public class GUIScrollViewControl : GUIControl
 		}
 		float scale = this.m_ScreenRect.height / this.ControlRect.height;
 		bool inputBlocked = GUIControl.m_InputBlocked;
-		GUIControl.m_InputBlocked = inputBlocked || this.m_Dragged || !this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y));
+		GUIControl.m_InputBlocked = inputBlocked || this.m_Dragged || !this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
 		this.UpdateChildren(new Rect(this.m_ScreenRect.x + this.ContentRect.x * scale, this.m_ScreenRect.y + this.ContentRect.y * scale - this.ScrollPosition, this.ContentRect.width * scale, this.ContentRect.height * scale));
 		GUIControl.m_InputBlocked = inputBlocked;
 	}
 
 	protected override void HandleInput()
 	{
-		float mouseY = (float)Screen.height - Input.mousePosition.y;
+		float mouseY = Screen.height - Input.mousePosition.y;
 		if (Input.GetMouseButtonDown(0))
 		{
 			this.m_Dragging = this.m_ScreenRect.Contains(new Vector2(Input.mousePosition.x, mouseY));

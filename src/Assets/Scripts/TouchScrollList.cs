@@ -39,20 +39,20 @@ public class TouchScrollList : MonoBehaviour
 	{
 		get
 		{
-			return new Rect(this.windowMargin.x, this.windowMargin.y, (float)Screen.width - this.windowMargin.x * 2f, (float)Screen.height - this.windowMargin.y * 2f);
+			return new Rect(this.windowMargin.x, this.windowMargin.y, Screen.width - this.windowMargin.x * 2f, Screen.height - this.windowMargin.y * 2f);
 		}
 	}
 
 	protected Rect RowRect(int row)
 	{
-		return new Rect(((float)Screen.width - this.rowSize.x) / 2f, this.Window.y + (float)row * (this.rowSize.y + this.rowSpacing) - this.m_ScrollOffset, this.rowSize.x, this.rowSize.y);
+		return new Rect((Screen.width - this.rowSize.x) / 2f, this.Window.y + row * (this.rowSize.y + this.rowSpacing) - this.m_ScrollOffset, this.rowSize.x, this.rowSize.y);
 	}
 
 	private float MaxScroll
 	{
 		get
 		{
-			return Mathf.Max(0f, (float)this.RowCount * (this.rowSize.y + this.rowSpacing) - this.rowSpacing - this.Window.height);
+			return Mathf.Max(0f, this.RowCount * (this.rowSize.y + this.rowSpacing) - this.rowSpacing - this.Window.height);
 		}
 	}
 
@@ -64,7 +64,7 @@ public class TouchScrollList : MonoBehaviour
 
 	public void OnUpdate()
 	{
-		Vector2 point = new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y);
+		Vector2 point = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y);
 		if (Input.GetMouseButtonDown(0) && this.Window.Contains(point))
 		{
 			this.m_Pressed = true;
