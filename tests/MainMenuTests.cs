@@ -11,7 +11,7 @@ public class MainMenuTests
 		Rect logo = Player.Drawn("m_Logo")[0].Position;
 		Assert.Equal(615f * DrawingSettings.HeightMultiplier, logo.width);
 		Assert.Equal(299f * DrawingSettings.HeightMultiplier, logo.height);
-		Assert.Equal((float)(Screen.width / 2) - logo.width / 2f, logo.x);
+		Assert.Equal(Screen.width / 2 - logo.width / 2f, logo.x);
 		Assert.Equal(10f * DrawingSettings.HeightMultiplier, logo.y);
 		Assert.True(Player.Sees("Play"));
 		Assert.True(Player.Sees("StyleStoreButton"));
